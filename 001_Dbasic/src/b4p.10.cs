@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Outlook;
 
 using Dbasic.EnhancedControls;
 

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using System.Timers;
 using HTTP;
 using BinaryFile;
-using NotifyIcon;
 using SysTime;
 using GPS;
 
@@ -81,9 +80,9 @@ var__main_l = ((var__main_rs==""?0:double.Parse(var__main_rs,cul))*Math.Acos((va
 var__main_t = ((var__main_e==""?0:double.Parse(var__main_e,cul))-(var__main_raz==""?0:double.Parse(var__main_raz,cul))*(var__main_rad==""?0:double.Parse(var__main_rad,cul))).ToString(cul);
 var__main_truea = ((var__main_l==""?0:double.Parse(var__main_l,cul))-(var__main_t==""?0:double.Parse(var__main_t,cul))).ToString(cul);
 // These two steps wrap truea into roughly -180..180 degrees so the correction below stays small.
-// Note that the >180 case uses 360 - x, not x - 360.
+// Both cases shift by 360 degrees, as in __main_moonriseset.
 if ((var__main_truea==""?0:double.Parse(var__main_truea,cul))>180) {
-var__main_truea = (360-(var__main_truea==""?0:double.Parse(var__main_truea,cul))).ToString(cul);
+var__main_truea = ((var__main_truea==""?0:double.Parse(var__main_truea,cul))-360).ToString(cul);
 }
 if ((var__main_truea==""?0:double.Parse(var__main_truea,cul))<-180) {
 var__main_truea = ((var__main_truea==""?0:double.Parse(var__main_truea,cul))+360).ToString(cul);

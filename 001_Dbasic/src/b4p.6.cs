@@ -16,7 +16,7 @@ namespace Dbasic
                 // The fixed "HH:mm" pattern is used only for the clock label. The user's format is
                 // restored afterwards so other code keeps its own pattern.
                 this.timeFormat = "HH:mm".Replace("M", "m").Replace("S", "s").Replace("T", "t");
-                if (__main_cmbtime.SelectedIndex.ToString(cul) == "0") {
+                if (__main_cmbtime.SelectedIndex.ToString(cul) == "1") {
                     __main_labtm.Text = ((((new System.DateTime((long)(((System.DateTime.Now.Ticks))))).ToString(this.timeFormat, cul)) + " LT"));
                 }
                 else {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.WindowsCE.Forms;
 using Dbasic;
 using Dbasic.EnhancedControls;
 using System.Collections.Generic;

@@ -208,8 +208,8 @@ namespace Dbasic
 
 				tdRunning = Thread.CurrentThread;
 
-				// CodeBase is a URI, and the directory name keeps a "file:\" prefix that is
-				// stripped here.
+				// CodeBase is a URI, and the directory name keeps a "file:\" prefix (Mono: "file:")
+				// that is stripped here.
 				b4pdir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
 				cPPC = "true";
 				if (b4pdir.StartsWith(@"file:\"))
@@ -221,6 +221,8 @@ namespace Dbasic
 					if (System.Environment.OSVersion.Platform != PlatformID.WinCE)
 						cPPC = "false";
 					}
+				else if (b4pdir.StartsWith("file:"))
+					b4pdir = b4pdir.Remove(0, 5);
 
 				var__main_args = args;
 
