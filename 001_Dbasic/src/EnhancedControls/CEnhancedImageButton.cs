@@ -1,0 +1,144 @@
+/*
+ * A button drawn as a bitmap with its text on top. imageMode places the bitmap ("cStretchImage"
+ * fills the button, "cCenterImage" centres it, "cNormalImage" puts it at the top left at its own
+ * size), and with Transparent set the pixels of b4p.transColor are left out so the back colour
+ * shows through. A tap runs the button's _click sub.
+ */
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using Dbasic;
+
+namespace Dbasic.EnhancedControls
+{
+    public class CEnhancedImageButton : Control, IEnhancedControl, IText, IEnabled
+    {
+        public string name;
+        private b4p b4p;
+        private b4p.del0 delClick;
+        private Bitmap bitmap;
+        private string mode = "cNormalImage";
+        private bool transparent;
+
+        public CEnhancedImageButton(b4p b4p)
+        {
+            this.b4p = b4p;
+            DoubleBuffered = true;
+            ResizeRedraw = true;
+        }
+
+        public Bitmap MyBitmap
+        {
+            get { return bitmap; }
+            set
+            {
+                bitmap = value;
+                Invalidate();
+            }
+        }
+
+        public string imageMode
+        {
+            get { return mode; }
+            set
+            {
+                mode = value;
+                Invalidate();
+            }
+        }
+
+        public bool Transparent
+        {
+            get { return transparent; }
+            set
+            {
+                transparent = value;
+                Invalidate();
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (bitmap != null)
+            {
+                Rectangle r;
+                if (mode == "cStretchImage")
+                    r = ClientRectangle;
+                else if (mode == "cCenterImage")
+                    r = new Rectangle((Width - bitmap.Width) / 2, (Height - bitmap.Height) / 2, bitmap.Width, bitmap.Height);
+                else
+                    r = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+                using (ImageAttributes ia = new ImageAttributes())
+                {
+                    if (transparent)
+                        ia.SetColorKey(b4p.transColor, b4p.transColor);
+                    e.Graphics.DrawImage(bitmap, r, 0, 0, bitmap.Width, bitmap.Height, GraphicsUnit.Pixel, ia);
+                }
+            }
+            using (SolidBrush brush = new SolidBrush(ForeColor))
+            using (StringFormat sf = new StringFormat())
+            {
+                sf.Alignment = StringAlignment.Center;
+                sf.LineAlignment = StringAlignment.Center;
+                e.Graphics.DrawString(Text, Font, brush, ClientRectangle, sf);
+            }
+            base.OnPaint(e);
+        }
+
+        #region IEnhancedControl Members
+
+        public string propName
+        {
+            get { return name; }
+        }
+
+        public void AddRunTimeEvent(string eventName, string subName)
+        {
+            try
+            {
+                switch (eventName)
+                {
+                    case "click":
+                        delClick = (b4p.del0)b4p.htSubs[subName];
+                        Click += new EventHandler(ClickEvent);
+                        break;
+                }
+            }
+            catch
+            {
+                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
+            }
+        }
+
+        private void ClickEvent(object sender, EventArgs e)
+        {
+            b4p.sender = name;
+            delClick.Invoke();
+        }
+
+        public void AddEvents()
+        {
+            try
+            {
+                if (b4p.htSubs.Contains(name + "_click"))
+                {
+                    delClick = (b4p.del0)b4p.htSubs[name + "_click"];
+                    Click += new EventHandler(ClickEvent);
+                }
+            }
+            catch
+            {
+                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
+            }
+        }
+
+        #endregion
+    }
+}
