@@ -5,7 +5,7 @@
 set -e
 cd "$(dirname "$0")"
 nmea=$(realpath "${1:-stubs/sample.nmea}")
-dotnet build Dbasic.slnx -nologo -v q
+dotnet build Dbasic.slnx -nologo -v q -clp:ErrorsOnly
 port=${WEATHER_PORT:-8089}
 python3 stubs/weather.py "$port" &
 weather=$!
