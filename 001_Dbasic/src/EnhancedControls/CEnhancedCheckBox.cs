@@ -8,7 +8,7 @@ using Dbasic;
 
 namespace Dbasic.EnhancedControls
 {
-    public class CEnhancedCheckBox : CheckBox, IEnhancedControl, IText, IEnabled
+    public class CEnhancedCheckBox : CheckBox, IText, IEnabled
     {
         public string name;
         private b4p b4p;
@@ -19,30 +19,7 @@ namespace Dbasic.EnhancedControls
             this.b4p = b4p;
         }
 
-        #region IEnhancedControl Members
-
-        public string propName
-        {
-            get { return name; }
-        }
-
-        public void AddRunTimeEvent(string eventName, string subName)
-        {
-            try
-            {
-                switch (eventName)
-                {
-                    case "click":
-                        delClick = (b4p.del0)b4p.htSubs[subName];
-                        Click += new EventHandler(ClickEvent);
-                        break;
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
-        }
+        #region Events
 
         private void ClickEvent(object sender, EventArgs e)
         {

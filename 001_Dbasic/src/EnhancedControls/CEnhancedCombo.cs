@@ -9,7 +9,7 @@ using Dbasic;
 
 namespace Dbasic.EnhancedControls
 {
-    public class CEnhancedCombo : ComboBox, IEnhancedControl, IText, IEnabled
+    public class CEnhancedCombo : ComboBox, IText, IEnabled
     {
         public string name;
         private b4p b4p;
@@ -21,30 +21,7 @@ namespace Dbasic.EnhancedControls
             DropDownStyle = ComboBoxStyle.DropDownList;
         }
 
-        #region IEnhancedControl Members
-
-        public string propName
-        {
-            get { return name; }
-        }
-
-        public void AddRunTimeEvent(string eventName, string subName)
-        {
-            try
-            {
-                switch (eventName)
-                {
-                    case "selectionchanged":
-                        delIndexChanged = (b4p.del2)b4p.htSubs[subName];
-                        SelectedIndexChanged += new EventHandler(SelectedIndexChangedEvent);
-                        break;
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
-        }
+        #region Events
 
         private void SelectedIndexChangedEvent(object sender, EventArgs e)
         {

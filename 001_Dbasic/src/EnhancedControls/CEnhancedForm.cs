@@ -12,7 +12,7 @@ using Dbasic;
 
 namespace Dbasic.EnhancedControls
 {
-    public class CEnhancedForm : Form, IEnhancedControl, IText, IEnabled
+    public class CEnhancedForm : Form, IText, IEnabled
     {
         // The screens are laid out for a 240-pixel-wide Pocket PC display; the lowest controls
         // end at 270.
@@ -186,29 +186,7 @@ namespace Dbasic.EnhancedControls
                 b4p.CloseProgram();
         }
 
-        #region IEnhancedControl Members
-
-        public string propName
-        {
-            get { return name; }
-        }
-
-        public void AddRunTimeEvent(string eventName, string subName)
-        {
-            try
-            {
-                switch (eventName)
-                {
-                    case "close":
-                        delClose = (b4p.del0)b4p.htSubs[subName];
-                        break;
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
-        }
+        #region Events
 
         public void AddEvents()
         {

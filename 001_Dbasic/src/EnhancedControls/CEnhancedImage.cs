@@ -9,7 +9,7 @@ using Dbasic;
 
 namespace Dbasic.EnhancedControls
 {
-    public class CEnhancedImage : PictureBox, IEnhancedControl, IEnabled
+    public class CEnhancedImage : PictureBox, IEnabled
     {
         public string name;
         private b4p b4p;
@@ -38,30 +38,7 @@ namespace Dbasic.EnhancedControls
             }
         }
 
-        #region IEnhancedControl Members
-
-        public string propName
-        {
-            get { return name; }
-        }
-
-        public void AddRunTimeEvent(string eventName, string subName)
-        {
-            try
-            {
-                switch (eventName)
-                {
-                    case "click":
-                        delClick = (b4p.del0)b4p.htSubs[subName];
-                        Click += new EventHandler(ClickEvent);
-                        break;
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
-        }
+        #region Events
 
         private void ClickEvent(object sender, EventArgs e)
         {

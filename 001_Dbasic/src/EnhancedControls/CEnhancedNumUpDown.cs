@@ -7,7 +7,7 @@ using Dbasic;
 
 namespace Dbasic.EnhancedControls
 {
-    public class CEnhancedNumUpDown : NumericUpDown, IEnhancedControl, IText, IEnabled
+    public class CEnhancedNumUpDown : NumericUpDown, IText, IEnabled
     {
         public string name;
         private b4p b4p;
@@ -18,30 +18,7 @@ namespace Dbasic.EnhancedControls
             this.b4p = b4p;
         }
 
-        #region IEnhancedControl Members
-
-        public string propName
-        {
-            get { return name; }
-        }
-
-        public void AddRunTimeEvent(string eventName, string subName)
-        {
-            try
-            {
-                switch (eventName)
-                {
-                    case "valuechanged":
-                        delValueChanged = (b4p.del0)b4p.htSubs[subName];
-                        ValueChanged += new EventHandler(ValueChangedEvent);
-                        break;
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
-        }
+        #region Events
 
         private void ValueChangedEvent(object sender, EventArgs e)
         {

@@ -8,7 +8,7 @@ using Dbasic;
 
 namespace Dbasic.EnhancedControls
 {
-    public class CEnhancedTextBox : TextBox, IEnhancedControl, IText, IEnabled
+    public class CEnhancedTextBox : TextBox, IText, IEnabled
     {
         public string name;
         private b4p b4p;
@@ -25,30 +25,7 @@ namespace Dbasic.EnhancedControls
             set { Multiline = value; }
         }
 
-        #region IEnhancedControl Members
-
-        public string propName
-        {
-            get { return name; }
-        }
-
-        public void AddRunTimeEvent(string eventName, string subName)
-        {
-            try
-            {
-                switch (eventName)
-                {
-                    case "gotfocus":
-                        delGotFocus = (b4p.del0)b4p.htSubs[subName];
-                        GotFocus += new EventHandler(GotFocusEvent);
-                        break;
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
-        }
+        #region Events
 
         private void GotFocusEvent(object sender, EventArgs e)
         {
