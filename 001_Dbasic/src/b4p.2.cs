@@ -305,9 +305,9 @@ namespace Dbasic
 							}
 
 							// The moon picture is chosen from the 30 phase frames by
-							// var__main_mage rounded to the nearest whole index, so it must stay
-							// within 0..29.
-							__main_image1.MyBitmap = Other.GetBitmapFromString(__main_ilphase[(int)Math.Round(string.IsNullOrEmpty(var__main_mage) ? 0 : double.Parse(var__main_mage, cul), 0)]);
+							// var__main_mage rounded to the nearest whole index; an age of 29.5 days
+							// or more rounds to 30, which wraps to frame 0.
+							__main_image1.MyBitmap = Other.GetBitmapFromString(__main_ilphase[(int)Math.Round(string.IsNullOrEmpty(var__main_mage) ? 0 : double.Parse(var__main_mage, cul), 0) % 30]);
 
 							__main_imgbuttsun.Text = "Moon Position";
 
@@ -324,7 +324,7 @@ namespace Dbasic
 
 								__main_labmoonephem.Left = Convert.ToInt32(0 - __main_labmoonephem.Width + (string.IsNullOrEmpty(var__main_i) ? 0 : double.Parse(var__main_i, cul)));
 							}
-							__main_image1.MyBitmap = Other.GetBitmapFromString(__main_ilphase[(int)Math.Round(string.IsNullOrEmpty(var__main_mage) ? 0 : double.Parse(var__main_mage, cul), 0)]);
+							__main_image1.MyBitmap = Other.GetBitmapFromString(__main_ilphase[(int)Math.Round(string.IsNullOrEmpty(var__main_mage) ? 0 : double.Parse(var__main_mage, cul), 0) % 30]);
 
 							__main_imgbuttsun.Text = "Moon Ephemerides";
 
