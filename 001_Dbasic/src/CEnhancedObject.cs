@@ -35,14 +35,23 @@ namespace Dbasic
         }
 
         /// <summary>
-        /// Attaches the sub subName to the .NET event eventName (any case) of control.
+        /// Attaches the sub subName to the .NET event eventName (any case) of control; the enhanced
+        /// controls wire their own events through it too.
         /// </summary>
         public void AddRunTimeEvent(object control, string name, string eventName, string subName)
         {
-            EventInfo ev = control.GetType().GetEvent(eventName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-            SubCaller caller = new SubCaller(b4p, name, (b4p.del0)b4p.htSubs[subName]);
-            // The handler takes (object, EventArgs), which binds to any standard event type.
-            ev.AddEventHandler(control, Delegate.CreateDelegate(ev.EventHandlerType, caller, typeof(SubCaller).GetMethod("Run")));
+            try
+            {
+                EventInfo ev = control.GetType().GetEvent(eventName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                SubCaller caller = new SubCaller(b4p, name, (b4p.del0)b4p.htSubs[subName]);
+                // The handler takes (object, EventArgs), which binds to any standard event type.
+                ev.AddEventHandler(control, Delegate.CreateDelegate(ev.EventHandlerType, caller, typeof(SubCaller).GetMethod("Run")));
+            }
+            catch
+            {
+                // As the enhanced controls report it, e.g. for a sub with arguments.
+                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
+            }
         }
 
         /// <summary>

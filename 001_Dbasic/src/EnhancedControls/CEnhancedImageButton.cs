@@ -16,7 +16,6 @@ namespace Dbasic.EnhancedControls
     {
         public string name;
         private b4p b4p;
-        private b4p.del0 delClick;
         private Bitmap bitmap;
         private string mode = "cNormalImage";
         private bool transparent;
@@ -94,26 +93,14 @@ namespace Dbasic.EnhancedControls
 
         #region Events
 
-        private void ClickEvent(object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delClick.Invoke();
-        }
-
+        /// <summary>
+        /// Attaches the _click sub when there is one. CEnhancedObject wires it as any run-time
+        /// event, writing name into b4p.sender before the sub runs.
+        /// </summary>
         public void AddEvents()
         {
-            try
-            {
-                if (b4p.htSubs.Contains(name + "_click"))
-                {
-                    delClick = (b4p.del0)b4p.htSubs[name + "_click"];
-                    Click += new EventHandler(ClickEvent);
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
+            if (b4p.htSubs.Contains(name + "_click"))
+                b4p.CEnhancedObject.AddRunTimeEvent(this, name, "click", name + "_click");
         }
 
         #endregion

@@ -1,7 +1,6 @@
 /*
  * A numeric up-down box that runs its _valuechanged sub whenever Value changes.
  */
-using System;
 using System.Windows.Forms;
 using Dbasic;
 
@@ -11,7 +10,6 @@ namespace Dbasic.EnhancedControls
     {
         public string name;
         private b4p b4p;
-        private b4p.del0 delValueChanged;
 
         public CEnhancedNumUpDown(b4p b4p)
         {
@@ -20,26 +18,14 @@ namespace Dbasic.EnhancedControls
 
         #region Events
 
-        private void ValueChangedEvent(object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delValueChanged.Invoke();
-        }
-
+        /// <summary>
+        /// Attaches the _valuechanged sub when there is one. CEnhancedObject wires it as any run-time
+        /// event, writing name into b4p.sender before the sub runs.
+        /// </summary>
         public void AddEvents()
         {
-            try
-            {
-                if (b4p.htSubs.Contains(name + "_valuechanged"))
-                {
-                    delValueChanged = (b4p.del0)b4p.htSubs[name + "_valuechanged"];
-                    ValueChanged += new EventHandler(ValueChangedEvent);
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
+            if (b4p.htSubs.Contains(name + "_valuechanged"))
+                b4p.CEnhancedObject.AddRunTimeEvent(this, name, "valuechanged", name + "_valuechanged");
         }
 
         #endregion

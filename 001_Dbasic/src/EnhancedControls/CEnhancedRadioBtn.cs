@@ -1,7 +1,6 @@
 /*
  * A radio button that runs its _click sub when tapped; the buttons on one form make one choice.
  */
-using System;
 using System.Windows.Forms;
 using Dbasic;
 
@@ -11,7 +10,6 @@ namespace Dbasic.EnhancedControls
     {
         public string name;
         private b4p b4p;
-        private b4p.del0 delClick;
 
         public CEnhancedRadioBtn(b4p b4p)
         {
@@ -20,26 +18,14 @@ namespace Dbasic.EnhancedControls
 
         #region Events
 
-        private void ClickEvent(object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delClick.Invoke();
-        }
-
+        /// <summary>
+        /// Attaches the _click sub when there is one. CEnhancedObject wires it as any run-time
+        /// event, writing name into b4p.sender before the sub runs.
+        /// </summary>
         public void AddEvents()
         {
-            try
-            {
-                if (b4p.htSubs.Contains(name + "_click"))
-                {
-                    delClick = (b4p.del0)b4p.htSubs[name + "_click"];
-                    Click += new EventHandler(ClickEvent);
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
+            if (b4p.htSubs.Contains(name + "_click"))
+                b4p.CEnhancedObject.AddRunTimeEvent(this, name, "click", name + "_click");
         }
 
         #endregion

@@ -2,7 +2,6 @@
  * A text box that runs its _gotfocus sub when it gains focus. multiline switches between one
  * line and several.
  */
-using System;
 using System.Windows.Forms;
 using Dbasic;
 
@@ -12,7 +11,6 @@ namespace Dbasic.EnhancedControls
     {
         public string name;
         private b4p b4p;
-        private b4p.del0 delGotFocus;
 
         public CEnhancedTextBox(b4p b4p)
         {
@@ -27,26 +25,14 @@ namespace Dbasic.EnhancedControls
 
         #region Events
 
-        private void GotFocusEvent(object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delGotFocus.Invoke();
-        }
-
+        /// <summary>
+        /// Attaches the _gotfocus sub when there is one. CEnhancedObject wires it as any run-time
+        /// event, writing name into b4p.sender before the sub runs.
+        /// </summary>
         public void AddEvents()
         {
-            try
-            {
-                if (b4p.htSubs.Contains(name + "_gotfocus"))
-                {
-                    delGotFocus = (b4p.del0)b4p.htSubs[name + "_gotfocus"];
-                    GotFocus += new EventHandler(GotFocusEvent);
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
+            if (b4p.htSubs.Contains(name + "_gotfocus"))
+                b4p.CEnhancedObject.AddRunTimeEvent(this, name, "gotfocus", name + "_gotfocus");
         }
 
         #endregion

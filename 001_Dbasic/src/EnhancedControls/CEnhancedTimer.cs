@@ -2,7 +2,6 @@
  * A Windows Forms timer that runs its _tick sub on every tick. It stays a
  * System.Windows.Forms.Timer, because ShowError and CloseProgram find the timers by that type.
  */
-using System;
 using System.Windows.Forms;
 using Dbasic;
 
@@ -12,7 +11,6 @@ namespace Dbasic.EnhancedControls
     {
         public string name;
         private b4p b4p;
-        private b4p.del0 delTick;
 
         public CEnhancedTimer(b4p b4p)
         {
@@ -21,26 +19,14 @@ namespace Dbasic.EnhancedControls
 
         #region Events
 
-        private void TickEvent(object sender, EventArgs e)
-        {
-            b4p.sender = name;
-            delTick.Invoke();
-        }
-
+        /// <summary>
+        /// Attaches the _tick sub when there is one. CEnhancedObject wires it as any run-time
+        /// event, writing name into b4p.sender before the sub runs.
+        /// </summary>
         public void AddEvents()
         {
-            try
-            {
-                if (b4p.htSubs.Contains(name + "_tick"))
-                {
-                    delTick = (b4p.del0)b4p.htSubs[name + "_tick"];
-                    Tick += new EventHandler(TickEvent);
-                }
-            }
-            catch
-            {
-                throw new Exception("Error assigning event to " + name.Remove(0, 1) + ".\nCheck the number of arguments of each event sub.");
-            }
+            if (b4p.htSubs.Contains(name + "_tick"))
+                b4p.CEnhancedObject.AddRunTimeEvent(this, name, "tick", name + "_tick");
         }
 
         #endregion
