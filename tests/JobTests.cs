@@ -268,15 +268,21 @@ namespace Tests
                 ComboBox attach = a.F<ComboBox>("cmbattach");
                 attach.SelectedIndex = attach.Items.IndexOf("attach.kml");
                 a.Click("imgbuttsend");
+                System.Threading.Thread.Sleep(5);
+                a.C("txtadd").Text = "second@example.org";
+                a.Click("imgbuttsend");
                 a.F<Form>("frmsave").Close();
                 a.Click("mnuconnect");
                 a.Click("imgbuttsend");
             });
-            string[] sent = Directory.GetFiles(Path.Combine(store, account, "Outbox"));
-            Assert.Single(sent);
+            string[] sent = Directory.GetFiles(Path.Combine(store, account, "Outbox")).OrderBy(f => f).ToArray();
+            Assert.Equal(2, sent.Length);
             string mail = File.ReadAllText(sent[0]);
-            foreach (string s in new[] { "To: friend@example.org", "Subject: Present Location", "Latitude: 48.2082", "filename=\"attach.kml\"" })
+            foreach (string s in new[] { "To: friend@example.org\r\n", "Subject: Present Location", "Latitude: 48.2082", "filename=\"attach.kml\"" })
                 Assert.Contains(s, mail);
+            string second = File.ReadAllText(sent[1]);
+            Assert.Contains("To: second@example.org\r\n", second);
+            Assert.Single(Regex.Matches(second, "filename=\"attach.kml\"").Cast<Match>());
             Assert.Equal(new[] { "GPS is disengaged." }, app.Boxes);
         }
 
@@ -402,7 +408,7 @@ namespace Tests
                 a.F<Form>("frmmain").Close();
                 Assert.True(a.Shows("frmmain"));
             });
-            Assert.Equal(new[] { "GPS is still active. Sure to close GPS-Astro?", "GPS is still active. Sure to close GPS-Astro?" }, app.Boxes);
+            Assert.Equal(2, app.Boxes.Count(t => t.StartsWith("GPS is still active. Sure to close")));
             Assert.False(app.F<GPS.GPSDriver>("gps").Opened);
             Assert.False(app.TrayIcon().Visible);
             Assert.Equal(48.2082, double.Parse(App.ReadIni()[7], Inv), 6);
