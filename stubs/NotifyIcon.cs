@@ -1,13 +1,13 @@
 /*
  * Stands in for the device's notification icon library: an icon that Add shows, Remove takes
- * away and Click reports. It hands on to System.Windows.Forms.NotifyIcon.
+ * away, Click reports and Dispose releases. It hands on to System.Windows.Forms.NotifyIcon.
  */
 using System;
 using System.Drawing;
 
 namespace NotifyIconNS
 {
-    public class NotifyIcon
+    public class NotifyIcon : IDisposable
     {
         private readonly System.Windows.Forms.NotifyIcon icon = new System.Windows.Forms.NotifyIcon();
 
@@ -34,6 +34,12 @@ namespace NotifyIconNS
         public void Remove()
         {
             icon.Visible = false;
+        }
+
+        // The program's CloseProgram disposes what is IDisposable, so the icon goes with it.
+        public void Dispose()
+        {
+            icon.Dispose();
         }
     }
 }
