@@ -408,7 +408,8 @@ namespace Tests
                 a.F<Form>("frmmain").Close();
                 Assert.True(a.Shows("frmmain"));
             });
-            Assert.Equal(2, app.Boxes.Count(t => t.StartsWith("GPS is still active. Sure to close")));
+            Assert.Equal(2, app.Boxes.Count);
+            Assert.All(app.Boxes, t => Assert.StartsWith("GPS is still active. Sure to close", t));
             Assert.False(app.F<GPS.GPSDriver>("gps").Opened);
             Assert.False(app.TrayIcon().Visible);
             Assert.Equal(48.2082, double.Parse(App.ReadIni()[7], Inv), 6);

@@ -58,7 +58,7 @@ namespace Dbasic
 				var__main_p = var__main_p + "Google Maps link:\r\n" + "http://maps.google.com/maps?hl=en&q=" + var__main_ggb + "," + var__main_ggl + "&ie=UTF8&z=17";
 
 				// A fresh message for each send, so it holds only this send's recipient and attachment.
-				htControls["__main_message"] = __main_message = new Email.Message();
+				__main_message = new Email.Message();
 				__main_message.Subject="Present Location";
 				__main_message.AddTo(__main_txtadd.Text);
 				// Index 0 of the attachment list is treated as "no attachment". Only an index
