@@ -3,8 +3,10 @@
  * SysTime.dll.config maps Kernel32.dll to this library under Mono. GetLocalTime gives the local
  * time; SetLocalTime never changes the machine's clock: it keeps the difference between the time
  * set and the machine's, so later GetLocalTime calls in the same process tell the time that was
- * set. Both return 1 (TRUE) as Win32 does on success.
+ * set. Both return 1 (TRUE) as Win32 does on success; SetLocalTime refuses a time or date out of
+ * range (such as 31 April) with 0 (FALSE) and ERROR_INVALID_PARAMETER as the last error.
  */
+#include <errno.h>
 #include <sys/time.h>
 #include <time.h>
 
@@ -50,6 +52,16 @@ int GetLocalTime(SYSTEMTIME *time)
 
 int SetLocalTime(const SYSTEMTIME *time)
 {
+    static const int days[] = { 31, 28, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 };
+    int y = time->wYear, leap = (y % 4 == 0 && y % 100 != 0) || y % 400 == 0;
+    if (y < 1601 || y > 30827 || time->wMonth < 1 || time->wMonth > 12 || time->wDay < 1
+        || time->wDay > days[time->wMonth - 1] + (time->wMonth == 2 && leap) || time->wHour > 23
+        || time->wMinute > 59 || time->wSecond > 59 || time->wMilliseconds > 999)
+    {
+        /* Mono reads errno back as the last error: Win32's ERROR_INVALID_PARAMETER. */
+        errno = 87;
+        return 0;
+    }
     struct tm tm = { 0 };
     tm.tm_year = time->wYear - 1900;
     tm.tm_mon = time->wMonth - 1;

@@ -452,6 +452,9 @@ namespace Tests
             Assert.StartsWith("23:58:3", clock.GetTime());
             Assert.Throws<OverflowException>(() => clock.SetTime(-1, 0, 0));
             Assert.Throws<OverflowException>(() => clock.SetDate(1, 1, 40000));
+            // Values in range for their type that the clock refuses.
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => clock.SetDate(4, 31, 2026));
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => clock.SetTime(24, 0, 0));
             Assert.Equal("02.29.2024", clock.GetDate());
             Assert.StartsWith("23:58:3", clock.GetTime());
         }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic;
 
@@ -26,7 +27,7 @@ namespace SysTime
 
         private static extern bool GetLocalTime(ref SYSTEMTIME time);
 
-        [DllImport("Kernel32.dll")]
+        [DllImport("Kernel32.dll", SetLastError = true)]
 
         private static extern bool SetLocalTime(ref SYSTEMTIME time);
 
@@ -63,7 +64,9 @@ namespace SysTime
             time.wHour = Convert.ToInt16(Convert.ToUInt16(Hour));
             time.wMinute = Convert.ToInt16(Convert.ToUInt16(Minute));
             time.wSecond = Convert.ToInt16(Convert.ToUInt16(Second));
-            SetLocalTime(ref time);
+            // A refused time (no privilege, or an hour, minute or second out of range) throws.
+            if (!SetLocalTime(ref time))
+                throw new Win32Exception(Marshal.GetLastWin32Error());
         }
 
         public void SetDate(int Month, int Day, int Year)
@@ -73,7 +76,9 @@ namespace SysTime
             time.wMonth = Convert.ToInt16(Convert.ToUInt16(Month));
             time.wDay = Convert.ToInt16(Convert.ToUInt16(Day));
             time.wYear = Convert.ToInt16(Convert.ToUInt16(Year));
-            SetLocalTime(ref time);
+            // A refused date (no privilege, or a day the month does not have) throws.
+            if (!SetLocalTime(ref time))
+                throw new Win32Exception(Marshal.GetLastWin32Error());
         }
 
     }
