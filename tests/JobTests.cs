@@ -220,33 +220,46 @@ namespace Tests
         [Fact]
         public void Job08_Kml()
         {
-            string file = Path.Combine(App.Dir, "kml", "place one.kml");
+            string file = Path.Combine(App.Dir, "kml", "place & one.kml"), accounts = Path.Combine(App.Dir, "accounts.txt");
             File.Delete(file);
             App.Nmea(48.2082, 16.3738);
-            App app = App.Run(App.Ini(), a => a.Click("mnuconnect"), Fixed, a => a.Click("imgbuttsave"), a =>
+            // A device with one mail account.
+            string[] kept = File.ReadAllLines(accounts);
+            File.WriteAllLines(accounts, kept.Take(1));
+            App app;
+            try
             {
-                Assert.True(a.Shows("frmsave"));
-                Assert.Equal("No attachment", a.F<ComboBox>("cmbattach").Items[0]);
-                a.F<ComboBox>("cmbdescription").SelectedIndex = 1;
-                Assert.Equal(a.F<ComboBox>("cmbdescription").Items[1], a.Text("txtdescription"));
-                a.Click("imgbuttphoto");
-                Assert.True(a.Shows("frmphoto"));
-                foreach (string b in new[] { "imgb1", "imgb2", "imgbb", "imgb3", "imgbc", "imgb4", "imgb0" })
-                    a.Click(b);
-                Assert.Equal("40", a.Text("txtphoto"));
-                a.F<ComboBox>("cmbprefix").SelectedIndex = 1;
-                a.F<Form>("frmphoto").Close();
-                a.C("txtname").Text = "place one";
-                a.Click("imgbuttkml");
-                string kml = File.ReadAllText(file);
-                foreach (string s in new[] { "<name>place one</name>", "<img src=\"" + a.F<ComboBox>("cmbprefix").Items[1] + "40.jpg\" />",
-                    a.Text("txtdescription") + "<br />21/06/2009 12:00:00 GMT", "<coordinates>16.3738" })
-                    Assert.Contains(s, kml);
-                Assert.Contains("place one.kml", a.F<ComboBox>("cmbattach").Items.Cast<object>().Select(o => o.ToString()));
-                File.WriteAllText(file, "kept");
-                a.Answer = t => t.StartsWith("Files") ? DialogResult.No : DialogResult.Yes;
-                a.Click("imgbuttkml");
-            });
+                app = App.Run(App.Ini(), a => a.Click("mnuconnect"), Fixed, a => a.Click("imgbuttsave"), a =>
+                {
+                    Assert.True(a.Shows("frmsave"));
+                    Assert.Equal(0, a.F<ComboBox>("cmbaccounts").SelectedIndex);
+                    Assert.Equal("No attachment", a.F<ComboBox>("cmbattach").Items[0]);
+                    a.F<ComboBox>("cmbdescription").SelectedIndex = 1;
+                    Assert.Equal(a.F<ComboBox>("cmbdescription").Items[1], a.Text("txtdescription"));
+                    a.Click("imgbuttphoto");
+                    Assert.True(a.Shows("frmphoto"));
+                    foreach (string b in new[] { "imgb1", "imgb2", "imgbb", "imgb3", "imgbc", "imgb4", "imgb0" })
+                        a.Click(b);
+                    Assert.Equal("40", a.Text("txtphoto"));
+                    a.F<ComboBox>("cmbprefix").SelectedIndex = 1;
+                    a.F<Form>("frmphoto").Close();
+                    a.C("txtname").Text = "place & one";
+                    a.Click("imgbuttkml");
+                    string kml = File.ReadAllText(file);
+                    new System.Xml.XmlDocument().LoadXml(kml);
+                    foreach (string s in new[] { "<name>place &amp; one</name>", "<img src=\"" + a.F<ComboBox>("cmbprefix").Items[1] + "40.jpg\" />",
+                        a.Text("txtdescription") + "<br />21/06/2009 12:00:00 GMT", "<coordinates>16.3738" })
+                        Assert.Contains(s, kml);
+                    Assert.Contains("place & one.kml", a.F<ComboBox>("cmbattach").Items.Cast<object>().Select(o => o.ToString()));
+                    File.WriteAllText(file, "kept");
+                    a.Answer = t => t.StartsWith("Files") ? DialogResult.No : DialogResult.Yes;
+                    a.Click("imgbuttkml");
+                });
+            }
+            finally
+            {
+                File.WriteAllLines(accounts, kept);
+            }
             Assert.Equal(new[] { "KML for Google Earth saved.", "Files exists. Overwrite?" }, app.Boxes.Take(2));
             Assert.Equal("kept", File.ReadAllText(file));
         }

@@ -338,9 +338,8 @@ namespace Dbasic
 					V = x.ToString(cul);
 					__main_cmbaccounts.Items.Add(((string[])(this.var__main_accounts))[V == "" ? (int) 0 : (int)(int.Parse(V, cul))] ?? "");
 				}
-				// Index 1 is selected directly. With fewer than two accounts this throws, and the
-				// error is routed to ShowError.
-				__main_cmbaccounts.SelectedIndex = 1;
+				// Index 1 is selected; with one account that account, and with none no selection.
+				__main_cmbaccounts.SelectedIndex = Math.Min(1, __main_cmbaccounts.Items.Count - 1);
 				if (__main_cmbdescription.SelectedIndex < 1) {
 					__main_cmbdescription.SelectedIndex = 0;
 				}

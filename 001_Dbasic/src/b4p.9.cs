@@ -48,7 +48,7 @@ namespace Dbasic
 				kml="<?xml version="+((char) (34)).ToString(cul)+"1.0"+((char) (34)).ToString(cul)+" encoding="+((char) (34)).ToString(cul)+"UTF-8"+((char) (34)).ToString(cul)+"?>\r\n";
 				kml=kml+"<kml xmlns="+((char) (34)).ToString(cul)+"http://www.opengis.net/kml/2.2"+((char) (34)).ToString(cul)+" xmlns:gx="+((char) (34)).ToString(cul)+"http://www.google.com/kml/ext/2.2"+((char) (34)).ToString(cul)+" xmlns:kml="+((char) (34)).ToString(cul)+"http://www.opengis.net/kml/2.2"+((char) (34)).ToString(cul)+" xmlns:atom="+((char) (34)).ToString(cul)+"http://www.w3.org/2005/Atom"+((char) (34)).ToString(cul)+">\r\n";
 				kml=kml+"<Document>\r\n";
-				kml=kml+"    <name>"+__main_txtname.Text+"</name>\r\n";
+				kml=kml+"    <name>"+System.Security.SecurityElement.Escape(__main_txtname.Text)+"</name>\r\n";
 				kml=kml+"\t<Style id="+((char) (34)).ToString(cul)+"sh_cross-hairs_highlight"+((char) (34)).ToString(cul)+">\r\n";
 				kml=kml+"\t\t<IconStyle>\r\n";
 				kml=kml+"\t\t\t<scale>1.2</scale>\r\n";
@@ -83,7 +83,7 @@ namespace Dbasic
 				kml=kml+"\t\t</ListStyle>\r\n";
 				kml=kml+"\t</Style>\r\n";
 				kml=kml+"\t<Placemark >\r\n";
-				kml=kml+"    <name>"+__main_txtname.Text+"</name>\r\n";
+				kml=kml+"    <name>"+System.Security.SecurityElement.Escape(__main_txtname.Text)+"</name>\r\n";
 				kml=kml+"    <description><![CDATA[";
 				// The photo is only referenced by file name in the image tag. An empty name leaves
 				// the image tag out.
@@ -134,6 +134,14 @@ namespace Dbasic
 			}
 			catch (System.Exception exc)
 			{
+				// A failed write must not leave "_main_c1" open and registered, or every later save
+				// fails on the duplicate key.
+				if (htStreams.Contains("_main_c1"))
+				{
+					IStream stream = (IStream)htStreams["_main_c1"];
+					htStreams.Remove("_main_c1");
+					stream.Close();
+				}
 				ShowError(exc, "__main_makekml");
 				return "";
 			}
