@@ -151,6 +151,9 @@ namespace Tests
                         App.Proxy(port);
                         a.Sub("getimage", url, "kml");
                         Assert.Equal(0, a.F<int>("err__main_getimage"));
+                        // A full disk: the file is released, so the next image is saved.
+                        a.Sub("getimage", url, "/dev/full");
+                        Assert.Empty(a.P.htStreams);
                         a.Sub("getimage", url, "wicon.gif");
                         using (Image i = Image.FromFile(icon))
                             Assert.Equal(32, i.Width);

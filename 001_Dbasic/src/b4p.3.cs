@@ -247,6 +247,9 @@ return "";
 }
 if (err__main_getimage==2) {
 err__main_getimage = 0;
+// A failed save releases the file and the response, so the next download can register "_main_c1".
+if (htStreams.Contains("_main_c1")) { IStream c1 = (IStream)htStreams["_main_c1"];htStreams.Remove("_main_c1");c1.Close();}
+__main_response.Close();
 return "";
 }
 }
@@ -267,10 +270,9 @@ __main_reader = new BinaryFile.BinaryFile(__main_response.GetStream(),bool.Parse
 htControls.Add("__main_reader",__main_reader);
 if (CEnhancedObject.htShemotAzamim.Contains(__main_reader)==false) CEnhancedObject.htShemotAzamim.Add(__main_reader,"__main_reader");
 err = 2;
-// OpenOrCreate does not truncate the file. If the new image is shorter than the old file, the old
-// trailing bytes stay.
+// Create truncates an existing file, so no trailing bytes of a longer old image stay.
 htStreams.Add("_main_c1",new CStreamRandom(Path.Combine(b4pdir, var__main_f),
-                                FileMode.OpenOrCreate,
+                                FileMode.Create,
                                 FileAccess.ReadWrite));
 htControls.Remove("__main_writer");
 __main_writer = new BinaryFile.BinaryFile(((Stream)htStreams["_main_c1"]),bool.Parse("false".ToLower(cul)));
