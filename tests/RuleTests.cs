@@ -83,6 +83,9 @@ namespace Tests
                 Assert.Equal("", a.Sub("getsection", "<b>5</b>", "<a>", "</a>"));
                 Assert.Equal("", a.Sub("getsection", "</a><a>5", "<a>", "</a>"));
                 Assert.Equal("Tokyo, Japan", a.Sub("getsection", "<display_location>\n<full>Tokyo, Japan</full>", "<full>", "</full>"));
+                // An end marker that also ends the start marker.
+                Assert.Equal("5", a.Sub("getsection", "<t v=\"5\"/>", "v=\"", "\""));
+                Assert.Equal("5", a.Sub("getdetail", "<t v=\"5\"/>", "v=\"", "\""));
             });
         }
 

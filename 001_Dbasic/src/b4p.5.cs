@@ -288,10 +288,9 @@ namespace Dbasic
 				__main_ipos = (var__main_p.IndexOf(var__main_t1)).ToString(cul);
 				if ((__main_ipos==null?0d:((__main_ipos.Length>0)?double.Parse(__main_ipos, cul):0d)) > -1)
 				{
-					// The closing search starts one character after the opening tag's position,
-					// not after the whole tag. A t2 that overlaps t1 could therefore be found
-					// inside it.
-					__main_i2 = (var__main_p.IndexOf(var__main_t2, (int)((__main_ipos==null?0d:((__main_ipos.Length>0)?double.Parse(__main_ipos, cul):0d))+1d))).ToString(cul);
+					// The closing search starts after the whole opening tag, so a t2 that also
+					// occurs inside t1 is not found there.
+					__main_i2 = (var__main_p.IndexOf(var__main_t2, (int)((__main_ipos==null?0d:((__main_ipos.Length>0)?double.Parse(__main_ipos, cul):0d))+(__main_i1==null?0d:((__main_i1.Length>0)?double.Parse(__main_i1, cul):0d))))).ToString(cul);
 					// A closing index of 0 is treated as not found along with -1.
 					if ((__main_i2==null?0d:((__main_i2.Length>0)?double.Parse(__main_i2, cul):0d)) > 0)
 					{

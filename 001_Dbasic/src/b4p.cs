@@ -788,7 +788,7 @@ namespace Dbasic
 			if (ParseNumber(var__main_tl) > -1)			{
 				// Example: with p = "<a>5</a>", t1 = "<a>" and t2 = "<", tl is 0 and i2 is 4, so
 				// the result is "5" and the pointer becomes 5.
-				var__main_i2 = (var__main_p.IndexOf(var__main_t2,(int)(ParseNumber(var__main_tl) + 1))).ToString(cul);
+				var__main_i2 = (var__main_p.IndexOf(var__main_t2,(int)(ParseNumber(var__main_tl) + ParseNumber(var__main_i)))).ToString(cul);
 				if (ParseNumber(var__main_i2) > 0)				{
 					var__main_pointer = ((ParseNumber(var__main_i2) + 1)).ToString(cul);
 					var_getdetail = (this.Other.SubString(var__main_p, (int)(ParseNumber(var__main_tl) + ParseNumber(var__main_i)), (int)(ParseNumber(var__main_i2) - ParseNumber(var__main_tl) - ParseNumber(var__main_i))));
