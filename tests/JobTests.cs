@@ -162,12 +162,16 @@ namespace Tests
         [Fact]
         public void Job06_WorldView()
         {
-            App.Run(App.Ini(), a => a.Click("imgbuttworld"), a =>
+            // A zone that makes it 06:00 UT: the Sun stands over about 90° E, and an observer at
+            // 170° W is 80° short of facing away from it, drawn below the phase diagram's centre.
+            DateTime now = DateTime.Now;
+            App.Run(App.Ini(lon: "-170", zone: (now.Hour + now.Minute / 60.0 - 6).ToString(Inv)), a => a.Click("imgbuttworld"), a =>
             {
                 Assert.True(a.Shows("frmworldmap"));
                 Assert.True(a.F<Timer>("timer3").Enabled);
                 Assert.Equal(300000, a.F<Timer>("timer3").Interval);
-                Assert.True(Drawn(a, "frmworldmap", 130, 47, Color.Red));
+                Assert.True(Drawn(a, "frmworldmap", 6, 47, Color.Red));
+                Assert.True(Drawn(a, "frmworldmap", 192, 189, Color.Red));
                 string[] t = a.Text("labw").Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 double age = double.Parse(t[2], Inv);
                 double full = double.Parse(t[Array.IndexOf(t, "Full") + 3], Inv), fresh = double.Parse(t[Array.IndexOf(t, "New") + 3], Inv);

@@ -142,7 +142,7 @@ __main_frmworldmap.drawImage(__main_frmworldmap.graphics, Other.GetBitmapFromStr
 // The moon dot runs round a circle of radius 30 at (191,180) by its elongation from the sun.
 // Adding pi puts new moon (elongation 0) on the left and full moon on the right.
 __main_frmworldmap.circle(__main_frmworldmap.graphics, (int)(191+Math.Cos(((var__main_l_moon=="")?0:double.Parse(var__main_l_moon,cul))-((var__main_l_sun=="")?0:double.Parse(var__main_l_sun,cul))+((var__main_pi=="")?0:double.Parse(var__main_pi,cul)))*30), (int)(180-Math.Sin(((var__main_l_moon=="")?0:double.Parse(var__main_l_moon,cul))-((var__main_l_sun=="")?0:double.Parse(var__main_l_sun,cul))+((var__main_pi=="")?0:double.Parse(var__main_pi,cul)))*30), 3, System.Drawing.Color.FromArgb(-1), true);
-longitude=Math.Abs(((var__main_gl=="")?0:double.Parse(var__main_gl,cul))-double.Parse(__main_objectlongitude(var__main_ras),cul)+((var__main_pi=="")?0:double.Parse(var__main_pi,cul))).ToString(cul);
+longitude=(((var__main_gl=="")?0:double.Parse(var__main_gl,cul))-double.Parse(__main_objectlongitude(var__main_ras),cul)+((var__main_pi=="")?0:double.Parse(var__main_pi,cul))).ToString(cul);
 // The observer's dot goes on an inner circle of radius 10, at the angle between its longitude and
 // the sub-solar longitude.
 __main_frmworldmap.circle(__main_frmworldmap.graphics, (int)(191+Math.Cos((longitude=="")?0:double.Parse(longitude,cul))*10), (int)(180-Math.Sin((longitude=="")?0:double.Parse(longitude,cul))*10), 2, System.Drawing.Color.FromArgb(-65536), true);
