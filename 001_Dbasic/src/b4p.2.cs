@@ -194,6 +194,12 @@ namespace Dbasic
             }
 			catch (Exception exception)
 			{
+				// A missing or short phase file must not leave its stream open and registered.
+				if (htStreams.Contains("_main_p1"))
+				{
+					((IStream)htStreams["_main_p1"]).Close();
+					htStreams.Remove("_main_p1");
+				}
 				ShowError(exception, "__main_app_start");
 				returnValue = "";
 			}
@@ -301,7 +307,7 @@ namespace Dbasic
 								System.Windows.Forms.Application.DoEvents();
 								__main_labsunephem.Left = Convert.ToInt32(0 - (string.IsNullOrEmpty(var__main_i) ? 0 : double.Parse(var__main_i, cul)));
 
-								__main_labmoon.Left = Convert.ToInt32(0 - __main_labsunephem.Width + (string.IsNullOrEmpty(var__main_i) ? 0 : double.Parse(var__main_i, cul)));
+								__main_labmoon.Left = Convert.ToInt32(0 - __main_labmoon.Width + (string.IsNullOrEmpty(var__main_i) ? 0 : double.Parse(var__main_i, cul)));
 							}
 
 							// The moon picture is chosen from the 30 phase frames by

@@ -91,7 +91,7 @@ namespace Dbasic
 				var__main_sd = (31.9876667/(var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d))).ToString(cul);
 				// Brightness gets fainter as the square of the distance grows. At a distance of 1
 				// the log term is 0 and the result is -26.74. At 1.0167 it is about -26.70.
-				var__main_mv = (-26.74+5*Math.Log10((var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d))*(var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d)))).ToString(cul);
+				var__main_mv = (-26.74+2.5*Math.Log10((var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d))*(var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d)))).ToString(cul);
 				return "";
 			}
 			catch (Exception e)

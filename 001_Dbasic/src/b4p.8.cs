@@ -242,6 +242,8 @@ catch (System.Exception ex) {
 if(start>0) {
 lastError=ex;
 err__main_getweatherdata=start;
+// A reply that failed while being read is closed before the method is re-entered.
+if(__main_response.Value!=null) __main_response.Close();
 // The method is re-entered from a clean state. Because start is 1, this path runs at most once per
 // failure.
 localVars=new string[0];
