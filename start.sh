@@ -11,5 +11,5 @@ python3 stubs/weather.py "$port" &
 weather=$!
 trap 'kill $weather 2>/dev/null' EXIT
 export MONO_IOMAP=all http_proxy=http://127.0.0.1:$port GPS_NMEA_FILE=$nmea
-cd 001_Dbasic/bin
+cd Dbasic/bin
 if [ -n "${DISPLAY:-}" ]; then mono Dbasic.exe; else xvfb-run -a mono Dbasic.exe; fi

@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
-# Runs the README's SysTime example against the built library (001_Dbasic/bin) and the clock
+# Runs the README's SysTime example against the built library (Dbasic/bin) and the clock
 # stand-in beside it.
 set -e
-bin=$(cd "$(dirname "$0")/../001_Dbasic/bin" && pwd)
+bin=$(cd "$(dirname "$0")/../Dbasic/bin" && pwd)
 tmp=$(mktemp -d)
 cat > "$tmp/example.cs" <<'CS'
 using System;
