@@ -69,10 +69,10 @@ namespace Dbasic
 				var__main_r_sun = ((var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d))+0.000013*Math.Sin((4452.67*(__main_a==null?0d:((__main_a.Length>0)?double.Parse(__main_a, cul):0d))+27.8)/(var__main_rad==null?0d:((var__main_rad.Length>0)?double.Parse(var__main_rad, cul):0d)))).ToString(cul);
 				var__main_r_sun = ((var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d))+0.000007*Math.Sin((450.4*(__main_a==null?0d:((__main_a.Length>0)?double.Parse(__main_a, cul):0d))+254.0)/(var__main_rad==null?0d:((var__main_rad.Length>0)?double.Parse(var__main_rad, cul):0d)))).ToString(cul);
 				var__main_r_sun = ((var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d))+0.000007*Math.Sin((329.6*(__main_a==null?0d:((__main_a.Length>0)?double.Parse(__main_a, cul):0d))+156.0)/(var__main_rad==null?0d:((var__main_rad.Length>0)?double.Parse(var__main_rad, cul):0d)))).ToString(cul);
-				// The accumulated series passes through DDouble and a factor of 10 to give the
+				// The accumulated series is the log10 of the distance, so 10 raised to it gives the
 				// distance used in the rest of the method. Everything below treats var__main_r_sun
 				// as that distance.
-				var__main_r_sun = (10.0*(new DDouble(var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d)))).ToString(cul);
+				var__main_r_sun = Math.Pow(10.0, var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d)).ToString(cul);
 				// Rectangular coordinates are built from the longitude and then tilted by the
 				// obliquity var__main_ep about the x axis. With var__main_ep at 0, z is always 0.
 				var__main_x_sun = ((var__main_r_sun==null?0d:((var__main_r_sun.Length>0)?double.Parse(var__main_r_sun, cul):0d))*Math.Cos((var__main_l_sun==null?0d:((var__main_l_sun.Length>0)?double.Parse(var__main_l_sun, cul):0d)))).ToString(cul);
