@@ -1,6 +1,6 @@
 /*
  * Events of the objects that are not enhanced controls: library objects such as the tray icon,
- * and run-time events on plain controls. htShemotAzamim maps each object to its name, so one
+ * and run-time events on plain controls. htObjectNames maps each object to its name, so one
  * handler can tell which object fired and run that object's sub from b4p.htSubs.
  */
 using System;
@@ -14,7 +14,7 @@ namespace Dbasic
         /// <summary>
         /// Object to name, e.g. the tray icon to "__main_ni"; filled in __main_app_start.
         /// </summary>
-        public Hashtable htShemotAzamim = new Hashtable();
+        public Hashtable htObjectNames = new Hashtable();
         private b4p b4p;
 
         public CEnhancedObject(b4p b4p)
@@ -26,9 +26,9 @@ namespace Dbasic
         /// Click handler for library objects: runs the sub named after the object plus "_click"
         /// (__main_ni_click for the tray icon), when there is one.
         /// </summary>
-        public void MetapelEruim(object sender, EventArgs e)
+        public void ObjectClick(object sender, EventArgs e)
         {
-            string name = (string)htShemotAzamim[sender];
+            string name = (string)htObjectNames[sender];
             b4p.sender = name;
             if (b4p.htSubs.Contains(name + "_click"))
                 ((b4p.del0)b4p.htSubs[name + "_click"]).Invoke();

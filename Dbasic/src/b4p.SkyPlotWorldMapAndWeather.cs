@@ -208,14 +208,14 @@ start=1;
 htControls.Remove("__main_request");
 __main_request = new HTTP.WebRequest("http://api.wunderground.com/auto/wui/geo/WXCurrentObXML/index"+"."+"xml"+"?"+"query"+"="+var__main_ggb+"%2C"+var__main_ggl);
 htControls.Add("__main_request", __main_request);
-if(CEnhancedObject.htShemotAzamim.Contains(__main_request)==false) {
-CEnhancedObject.htShemotAzamim.Add(__main_request,"__main_request");
+if(CEnhancedObject.htObjectNames.Contains(__main_request)==false) {
+CEnhancedObject.htObjectNames.Add(__main_request,"__main_request");
 }
 htControls.Remove("__main_response");
 __main_response = new HTTP.WebResponse();
 htControls.Add("__main_response", __main_response);
-if(CEnhancedObject.htShemotAzamim.Contains(__main_response)==false) {
-CEnhancedObject.htShemotAzamim.Add(__main_response,"__main_response");
+if(CEnhancedObject.htObjectNames.Contains(__main_response)==false) {
+CEnhancedObject.htObjectNames.Add(__main_response,"__main_response");
 }
 System.Windows.Forms.Cursor.Current = (((bool)Convert.ToBoolean("true".ToLower(cul)))==true?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default);
 // Pumping messages lets the wait cursor appear before the blocking request.

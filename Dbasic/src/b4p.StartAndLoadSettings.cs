@@ -30,9 +30,9 @@ namespace Dbasic
 
 				htControls.Add("__main_bin", __main_bin);
 
-				if (!(CEnhancedObject.htShemotAzamim.Contains(__main_bin)))
+				if (!(CEnhancedObject.htObjectNames.Contains(__main_bin)))
 				{
-					CEnhancedObject.htShemotAzamim.Add(__main_bin, "__main_bin");
+					CEnhancedObject.htObjectNames.Add(__main_bin, "__main_bin");
 				}
 
 				// Reads exactly 30 frames (0..29) from phases.dat in order; the index used later
@@ -56,16 +56,16 @@ namespace Dbasic
 
 				htControls.Add("__main_systime", __main_systime);
 
-				if (!(CEnhancedObject.htShemotAzamim.Contains(__main_systime)))
+				if (!(CEnhancedObject.htObjectNames.Contains(__main_systime)))
 				{
-					CEnhancedObject.htShemotAzamim.Add(__main_systime, "__main_systime");
+					CEnhancedObject.htObjectNames.Add(__main_systime, "__main_systime");
 				}
 				htControls.Remove("__main_hard");
 				__main_hard = new System.Hardware();
 				htControls.Add("__main_hard", __main_hard);
-				if (!(CEnhancedObject.htShemotAzamim.Contains(__main_hard)))
+				if (!(CEnhancedObject.htObjectNames.Contains(__main_hard)))
 				{
-					CEnhancedObject.htShemotAzamim.Add(__main_hard, "__main_hard");
+					CEnhancedObject.htObjectNames.Add(__main_hard, "__main_hard");
 				}
 				htControls.Remove("__main_reg");
 
@@ -73,9 +73,9 @@ namespace Dbasic
 
 				htControls.Add("__main_reg", __main_reg);
 
-				if (!(CEnhancedObject.htShemotAzamim.Contains(__main_reg)))
+				if (!(CEnhancedObject.htObjectNames.Contains(__main_reg)))
 				{
-					CEnhancedObject.htShemotAzamim.Add(__main_reg, "__main_reg");
+					CEnhancedObject.htObjectNames.Add(__main_reg, "__main_reg");
 				}
 
 				htControls.Remove("__main_gps");
@@ -84,9 +84,9 @@ namespace Dbasic
 
 				htControls.Add("__main_gps", __main_gps);
 
-				if (!(CEnhancedObject.htShemotAzamim.Contains(__main_gps)))
+				if (!(CEnhancedObject.htObjectNames.Contains(__main_gps)))
 				{
-					CEnhancedObject.htShemotAzamim.Add(__main_gps, "__main_gps");
+					CEnhancedObject.htObjectNames.Add(__main_gps, "__main_gps");
 				}
 
 				htControls.Remove("__main_email");
@@ -95,9 +95,9 @@ namespace Dbasic
 
 				htControls.Add("__main_email", __main_email);
 
-				if (!(CEnhancedObject.htShemotAzamim.Contains(__main_email)))
+				if (!(CEnhancedObject.htObjectNames.Contains(__main_email)))
 				{
-					CEnhancedObject.htShemotAzamim.Add(__main_email, "__main_email");
+					CEnhancedObject.htObjectNames.Add(__main_email, "__main_email");
 				}
 
 				htControls.Remove("__main_message");
@@ -106,9 +106,9 @@ namespace Dbasic
 
 				htControls.Add("__main_message", __main_message);
 
-				if (!(CEnhancedObject.htShemotAzamim.Contains(__main_message)))
+				if (!(CEnhancedObject.htObjectNames.Contains(__main_message)))
 				{
-					CEnhancedObject.htShemotAzamim.Add(__main_message, "__main_message");
+					CEnhancedObject.htObjectNames.Add(__main_message, "__main_message");
 				}
 
 				if (cPPC == "true")
@@ -116,11 +116,11 @@ namespace Dbasic
 					htControls.Remove("__main_ni");
 					__main_ni = new NotifyIconNS.NotifyIcon();
 					htControls.Add("__main_ni", __main_ni);
-					if (!(CEnhancedObject.htShemotAzamim.Contains(__main_ni)))
+					if (!(CEnhancedObject.htObjectNames.Contains(__main_ni)))
 					{
-						CEnhancedObject.htShemotAzamim.Add(__main_ni, "__main_ni");
+						CEnhancedObject.htObjectNames.Add(__main_ni, "__main_ni");
 					}
-					__main_ni.Click += new System.EventHandler(CEnhancedObject.MetapelEruim);
+					__main_ni.Click += new System.EventHandler(CEnhancedObject.ObjectClick);
 					__main_ni.Add();
 				}
 
@@ -130,9 +130,9 @@ namespace Dbasic
 
 				htControls.Add("__main_converter", __main_converter);
 
-				if (!(CEnhancedObject.htShemotAzamim.Contains(__main_converter)))
+				if (!(CEnhancedObject.htObjectNames.Contains(__main_converter)))
 				{
-					CEnhancedObject.htShemotAzamim.Add(__main_converter, "__main_converter");
+					CEnhancedObject.htObjectNames.Add(__main_converter, "__main_converter");
 				}
 
 				__main_timer1.Interval = 2000;

@@ -257,18 +257,18 @@ err = 1;
 htControls.Remove("__main_response");
 __main_response = new WebResponse();
 htControls.Add("__main_response",__main_response);
-if (CEnhancedObject.htShemotAzamim.Contains(__main_response)==false) CEnhancedObject.htShemotAzamim.Add(__main_response,"__main_response");
+if (CEnhancedObject.htObjectNames.Contains(__main_response)==false) CEnhancedObject.htObjectNames.Add(__main_response,"__main_response");
 htControls.Remove("__main_request");
 __main_request = new WebRequest(var__main_u);
 htControls.Add("__main_request",__main_request);
-if (CEnhancedObject.htShemotAzamim.Contains(__main_request)==false) CEnhancedObject.htShemotAzamim.Add(__main_request,"__main_request");
+if (CEnhancedObject.htObjectNames.Contains(__main_request)==false) CEnhancedObject.htObjectNames.Add(__main_request,"__main_request");
 // The timeout is 240000 ms, which is 4 minutes.
 __main_request.TimeOut = 240000;
 __main_response.Value = __main_request.GetResponse();
 htControls.Remove("__main_reader");
 __main_reader = new BinaryFile.BinaryFile(__main_response.GetStream(),bool.Parse("true".ToLower(cul)));
 htControls.Add("__main_reader",__main_reader);
-if (CEnhancedObject.htShemotAzamim.Contains(__main_reader)==false) CEnhancedObject.htShemotAzamim.Add(__main_reader,"__main_reader");
+if (CEnhancedObject.htObjectNames.Contains(__main_reader)==false) CEnhancedObject.htObjectNames.Add(__main_reader,"__main_reader");
 err = 2;
 // Create truncates an existing file, so no trailing bytes of a longer old image stay.
 htStreams.Add("_main_c1",new CStreamRandom(Path.Combine(b4pdir, var__main_f),
@@ -277,7 +277,7 @@ htStreams.Add("_main_c1",new CStreamRandom(Path.Combine(b4pdir, var__main_f),
 htControls.Remove("__main_writer");
 __main_writer = new BinaryFile.BinaryFile(((Stream)htStreams["_main_c1"]),bool.Parse("false".ToLower(cul)));
 htControls.Add("__main_writer",__main_writer);
-if (CEnhancedObject.htShemotAzamim.Contains(__main_writer)==false) CEnhancedObject.htShemotAzamim.Add(__main_writer,"__main_writer");
+if (CEnhancedObject.htObjectNames.Contains(__main_writer)==false) CEnhancedObject.htObjectNames.Add(__main_writer,"__main_writer");
 var__main_buffer = new Byte[4096];
 a = __main_reader.ReadBytes(((byte[])var__main_buffer),4096).ToString(cul);
 // Copies in 4096-byte blocks until ReadBytes returns 0.

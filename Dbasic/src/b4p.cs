@@ -133,8 +133,8 @@ namespace Dbasic
 
 			shownForm = null;
 
-			if (CEnhancedObject.htShemotAzamim != null)
-				CEnhancedObject.htShemotAzamim.Clear();
+			if (CEnhancedObject.htObjectNames != null)
+				CEnhancedObject.htObjectNames.Clear();
 
 			// Every open stream is closed before its table is cleared, so no file handle is left
 			// open.
