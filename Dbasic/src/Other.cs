@@ -90,7 +90,7 @@ namespace Dbasic
         /// The comparer for ArrayList.Sort, numbered in the order b4p declares them: 1 ignores
         /// case (file names, port lines), 2 respects case, any other number compares as numbers.
         /// </summary>
-        public IComparer GetComparar(int type)
+        public IComparer GetComparer(int type)
         {
             switch (type)
             {

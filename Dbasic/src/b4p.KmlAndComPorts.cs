@@ -293,7 +293,7 @@ namespace Dbasic
 					//******************For Loop end*******************
 
 
-					__main_al1.Sort(Other.GetComparar(1));
+					__main_al1.Sort(Other.GetComparer(1));
 					outerIndex="0";
 					listLast=__main_al1.Count-1;
 					listCounter= outerIndex=="" ? 0 : double.Parse(outerIndex, cul);
@@ -358,7 +358,7 @@ namespace Dbasic
 						//******************For Loop end*******************
 
 
-						__main_al1.Sort(Other.GetComparar(1));
+						__main_al1.Sort(Other.GetComparer(1));
 						outerIndex="0";
 						btListLast=__main_al1.Count-1;
 						btListCounter= outerIndex=="" ? 0 : double.Parse(outerIndex, cul);

@@ -409,7 +409,7 @@ __main_cmbattach.Items.Clear();
 __main_cmbattach.Items.Add("No attachment");
 // Searches the kml subfolder of the program directory for *.kml files.
 Other.FileSearch("__main_alfiles", b4pdir + "\\kml\\", "*.kml").ToString(cul);
-__main_alfiles.Sort(Other.GetComparar(1));
+__main_alfiles.Sort(Other.GetComparer(1));
 a = "0";
 var_x = ((__main_alfiles.Count)-1);
 var_y = double.Parse(a,cul);
