@@ -19,12 +19,12 @@ namespace Dbasic
 			try {
 				// y is the east-west component, -cos(d)·sin(sl - r), where sl - r is the hour
 				// angle.
-				var__main_y = (0-System.Math.Cos(var__main_d == "" ? (double) 0 : double.Parse(var__main_d, cul)) * System.Math.Sin((var__main_sl == "" ? (double) 0 : double.Parse(var__main_sl, cul)) - (var__main_r == "" ? (double) 0 : double.Parse(var__main_r, cul)))).ToString(cul);
+				var__main_y = (0-System.Math.Cos(var__main_d == "" ? 0 : double.Parse(var__main_d, cul)) * System.Math.Sin((var__main_sl == "" ? 0 : double.Parse(var__main_sl, cul)) - (var__main_r == "" ? 0 : double.Parse(var__main_r, cul)))).ToString(cul);
 				// p is the north-south component. For d = 0, gb = 0 and hour angle 0 it is 0, so
 				// the object is on the meridian.
-				var__main_p = (System.Math.Sin(var__main_d == "" ? (double) 0 : double.Parse(var__main_d, cul)) * System.Math.Cos(var__main_gb == "" ? (double) 0 : double.Parse(var__main_gb, cul)) - System.Math.Cos(var__main_d == "" ? (double) 0 : double.Parse(var__main_d, cul)) * System.Math.Cos((var__main_sl == "" ? (double) 0 : double.Parse(var__main_sl, cul)) - (var__main_r == "" ? (double) 0 : double.Parse(var__main_r, cul))) * System.Math.Sin(var__main_gb == "" ? (double) 0 : double.Parse(var__main_gb, cul))).ToString(cul);
+				var__main_p = (System.Math.Sin(var__main_d == "" ? 0 : double.Parse(var__main_d, cul)) * System.Math.Cos(var__main_gb == "" ? 0 : double.Parse(var__main_gb, cul)) - System.Math.Cos(var__main_d == "" ? 0 : double.Parse(var__main_d, cul)) * System.Math.Cos((var__main_sl == "" ? 0 : double.Parse(var__main_sl, cul)) - (var__main_r == "" ? 0 : double.Parse(var__main_r, cul))) * System.Math.Sin(var__main_gb == "" ? 0 : double.Parse(var__main_gb, cul))).ToString(cul);
 				// pp is sin(altitude). Altitude 90° gives pp = 1 and y = p = 0.
-				var__main_pp = (System.Math.Sin(var__main_d == "" ? (double) 0 : double.Parse(var__main_d, cul)) * System.Math.Sin(var__main_gb == "" ? (double) 0 : double.Parse(var__main_gb, cul)) + System.Math.Cos(var__main_d == "" ? (double) 0 : double.Parse(var__main_d, cul)) * System.Math.Cos((var__main_sl == "" ? (double) 0 : double.Parse(var__main_sl, cul)) - (var__main_r == "" ? (double) 0 : double.Parse(var__main_r, cul))) * System.Math.Cos(var__main_gb == "" ? (double) 0 : double.Parse(var__main_gb, cul))).ToString(cul);
+				var__main_pp = (System.Math.Sin(var__main_d == "" ? 0 : double.Parse(var__main_d, cul)) * System.Math.Sin(var__main_gb == "" ? 0 : double.Parse(var__main_gb, cul)) + System.Math.Cos(var__main_d == "" ? 0 : double.Parse(var__main_d, cul)) * System.Math.Cos((var__main_sl == "" ? 0 : double.Parse(var__main_sl, cul)) - (var__main_r == "" ? 0 : double.Parse(var__main_r, cul))) * System.Math.Cos(var__main_gb == "" ? 0 : double.Parse(var__main_gb, cul))).ToString(cul);
 
 				// Azimuth comes from the quadrant-aware helper rather than plain Atan, so the sign
 				// of both y and p picks the quadrant.
@@ -32,7 +32,7 @@ namespace Dbasic
 				// Altitude is taken as atan(pp / horizontal length), not asin(pp). When y and p
 				// are both 0 (object at the zenith) the divisor is 0, and the double division
 				// gives ±Infinity, so Atan returns ±π/2 without throwing.
-				var__main_ho = System.Math.Atan((var__main_pp == "" ? (double) 0 : double.Parse(var__main_pp, cul)) / System.Math.Sqrt((var__main_y == "" ? (double) 0 : double.Parse(var__main_y, cul)) * (var__main_y == "" ? (double) 0 : double.Parse(var__main_y, cul)) + (var__main_p == "" ? (double) 0 : double.Parse(var__main_p, cul)) * (var__main_p == "" ? (double) 0 : double.Parse(var__main_p, cul)))).ToString(cul);
+				var__main_ho = System.Math.Atan((var__main_pp == "" ? 0 : double.Parse(var__main_pp, cul)) / System.Math.Sqrt((var__main_y == "" ? 0 : double.Parse(var__main_y, cul)) * (var__main_y == "" ? 0 : double.Parse(var__main_y, cul)) + (var__main_p == "" ? 0 : double.Parse(var__main_p, cul)) * (var__main_p == "" ? 0 : double.Parse(var__main_p, cul)))).ToString(cul);
 
 				functionReturnValue = "";
 				return functionReturnValue;
@@ -64,14 +64,14 @@ namespace Dbasic
 				// Index 0 of the attachment list is treated as "no attachment". Only an index
 				// above 0 attaches a file from the kml folder.
 				if (__main_cmbattach.SelectedIndex > 0) {
-					__main_message.AddAttachment(b4pdir + "\\kml\\" + __main_cmbattach.Items[(int) __main_cmbattach.SelectedIndex].ToString());
+					__main_message.AddAttachment(b4pdir + "\\kml\\" + __main_cmbattach.Items[__main_cmbattach.SelectedIndex].ToString());
 				}
 				__main_message.BodyText = var__main_p;
 				// The send is skipped silently when the GPS is not on. No message tells the user.
 				if (__main_getgpsstate() == "true") {
 					// The account is picked by the combo index, so the combo items must stay in
 					// the same order as var__main_accounts, as filled by imgbuttsave_click.
-					__main_email.Send(CEnhancedObject.GetControlStringOrRef("main", "frmSave"), ((string[])(this.var__main_accounts))[(int) __main_cmbaccounts.SelectedIndex] ?? "", __main_message.Value);
+					__main_email.Send(CEnhancedObject.GetControlStringOrRef("main", "frmSave"), ((string[])(this.var__main_accounts))[__main_cmbaccounts.SelectedIndex] ?? "", __main_message.Value);
 				}
 
 				functionReturnValue = "";
@@ -97,7 +97,7 @@ namespace Dbasic
 				var__main_switch = (var__main_switch.ToLower(cul) != "true").ToString(cul).ToLower(cul);
 				// Entered when the switch is now "false", which means disconnect. The timer is
 				// stopped before the port closes so a tick cannot read a closed device.
-				if ((var__main_switch.ToLower(cul) != "true").ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+				if ((var__main_switch.ToLower(cul) != "true").ToString(cul).ToLower(cul) == "true") {
 					__main_timer1.Enabled = bool.Parse("false".ToLower(cul));
 					__main_gps.Close();
 					__main_mnuconnect.Text = "Connect";
@@ -157,53 +157,53 @@ namespace Dbasic
 				// Converts degrees to radians by dividing by var__main_rad, which is degrees per
 				// radian. For example, 57.2958 / 57.2958 gives 1 radian. An empty rad string
 				// becomes 0 and the division yields Infinity.
-				var__main_gb = ((var__main_ggb == "" ? (double) 0 : double.Parse(var__main_ggb, cul)) / (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul))).ToString(cul);
-				var__main_gl = ((var__main_ggl == "" ? (double) 0 : double.Parse(var__main_ggl, cul)) / (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul))).ToString(cul);
-				var__main_hg = System.Math.Abs(var__main_gga == "" ? (double) 0 : double.Parse(var__main_gga, cul)).ToString(cul);
+				var__main_gb = ((var__main_ggb == "" ? 0 : double.Parse(var__main_ggb, cul)) / (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul);
+				var__main_gl = ((var__main_ggl == "" ? 0 : double.Parse(var__main_ggl, cul)) / (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul);
+				var__main_hg = System.Math.Abs(var__main_gga == "" ? 0 : double.Parse(var__main_gga, cul)).ToString(cul);
 				// -1 selects rise and 1 selects set. The azimuth call right after it uses the
 				// declination var__main_dez that the rise or set computation has just left behind.
 				__main_sunriseset((-1).ToString(cul));
 				__main_risesetazimuth(var__main_dez, var__main_gb);
-				Vb = " Rise: " + __main_hours2hhmm(var__main_sunrise) + " @Az " + System.Math.Round(var__main_lra == "" ? (double) 0 : double.Parse(var__main_lra, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				Vb = " Rise: " + __main_hours2hhmm(var__main_sunrise) + " @Az " + System.Math.Round(var__main_lra == "" ? 0 : double.Parse(var__main_lra, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				__main_sunriseset("1");
 				__main_risesetazimuth(var__main_dez, var__main_gb);
-				Vb = Vb + " Set: " + __main_hours2hhmm(var__main_sunset) + " @Az " + System.Math.Round(var__main_lsa == "" ? (double) 0 : double.Parse(var__main_lsa, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				Vb = Vb + " Set: " + __main_hours2hhmm(var__main_sunset) + " @Az " + System.Math.Round(var__main_lsa == "" ? 0 : double.Parse(var__main_lsa, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				// The Julian date is set from the current ticks only after rise and set, so the
 				// position shown is for now, not for the rise or set instant.
 				__main_juliandate(System.DateTime.Now.Ticks.ToString(cul));
 				__main_sunposition();
-				Vb = Vb + " Azimuth: " + System.Math.Round((var__main_az == "" ? (double) 0 : double.Parse(var__main_az, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
-				Vb = Vb + " Altitude: " + System.Math.Round((var__main_ho == "" ? (double) 0 : double.Parse(var__main_ho, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				Vb = Vb + " Azimuth: " + System.Math.Round((var__main_az == "" ? 0 : double.Parse(var__main_az, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				Vb = Vb + " Altitude: " + System.Math.Round((var__main_ho == "" ? 0 : double.Parse(var__main_ho, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				Vb = Vb + " Elevation: " + System.Math.Round(double.Parse(__main_maxelevation(var__main_dez), cul), 2).ToString(cul) + '°'.ToString(cul) + " max.";
 				__main_labsun.Text = Vb;
-				Vb = " R.A.: " + __main_degreera(((var__main_raz == "" ? (double) 0 : double.Parse(var__main_raz, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
-				Vb = Vb + " Dec: " + __main_degreede(((var__main_dez == "" ? (double) 0 : double.Parse(var__main_dez, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
+				Vb = " R.A.: " + __main_degreera(((var__main_raz == "" ? 0 : double.Parse(var__main_raz, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
+				Vb = Vb + " Dec: " + __main_degreede(((var__main_dez == "" ? 0 : double.Parse(var__main_dez, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
 				// The switch on the format's first letter handles an integer "d" format, which
 				// needs an int cast. With "n1" the default branch always runs.
 				switch ("N1".ToLower(cul)[0]) {
 					case 'd':
-						V = ((int) ((var__main_l_sun == "" ? (double) 0 : double.Parse(var__main_l_sun, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul)))).ToString("N1".ToLower(cul), cul);
+						V = ((int) ((var__main_l_sun == "" ? 0 : double.Parse(var__main_l_sun, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)))).ToString("N1".ToLower(cul), cul);
 						break;
 					default:
-						V = ((var__main_l_sun == "" ? (double) 0 : double.Parse(var__main_l_sun, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul))).ToString("N1".ToLower(cul), cul);
+						V = ((var__main_l_sun == "" ? 0 : double.Parse(var__main_l_sun, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString("N1".ToLower(cul), cul);
 						break;
 				}
 				Vb = Vb + " Ecliptic: " + V + '°'.ToString(cul) + "\r\n";
 				switch ("F5".ToLower(cul)[0]) {
 					case 'd':
-						V = ((int) (var__main_r_sun == "" ? (double) 0 : double.Parse(var__main_r_sun, cul))).ToString("F5".ToLower(cul), cul);
+						V = ((int) (var__main_r_sun == "" ? 0 : double.Parse(var__main_r_sun, cul))).ToString("F5".ToLower(cul), cul);
 						break;
 					default:
-						V = (var__main_r_sun == "" ? (double) 0 : double.Parse(var__main_r_sun, cul)).ToString("F5".ToLower(cul), cul);
+						V = (var__main_r_sun == "" ? 0 : double.Parse(var__main_r_sun, cul)).ToString("F5".ToLower(cul), cul);
 						break;
 				}
 				Vb = Vb + " Distance: " + V + " AU\r\n";
 				switch ("F2".ToLower(cul)[0]) {
 					case 'd':
-						V = ((int) (var__main_sd == "" ? (double) 0 : double.Parse(var__main_sd, cul))).ToString("F2".ToLower(cul), cul);
+						V = ((int) (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul))).ToString("F2".ToLower(cul), cul);
 						break;
 					default:
-						V = (var__main_sd == "" ? (double) 0 : double.Parse(var__main_sd, cul)).ToString("F2".ToLower(cul), cul);
+						V = (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul)).ToString("F2".ToLower(cul), cul);
 						break;
 				}
 				Vb = Vb + " Size: " + V + "'";
@@ -215,7 +215,7 @@ namespace Dbasic
 
 				if (LCompareEqual(var__main_mriseset, "true")) {
 					__main_risesetazimuth(var__main_dez, var__main_gb);
-					Vb = Vb + " @Az " + System.Math.Round(var__main_lra == "" ? (double) 0 : double.Parse(var__main_lra, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
+					Vb = Vb + " @Az " + System.Math.Round(var__main_lra == "" ? 0 : double.Parse(var__main_lra, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				}
 				else {
 					Vb = Vb + "\r\n";
@@ -224,7 +224,7 @@ namespace Dbasic
 
 				if (LCompareEqual(var__main_mriseset, "true")) {
 					__main_risesetazimuth(var__main_dez, var__main_gb);
-					Vb = Vb + " @Az " + System.Math.Round(var__main_lsa == "" ? (double) 0 : double.Parse(var__main_lsa, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
+					Vb = Vb + " @Az " + System.Math.Round(var__main_lsa == "" ? 0 : double.Parse(var__main_lsa, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				}
 				else {
 					Vb = Vb + "\r\n";
@@ -233,24 +233,24 @@ namespace Dbasic
 				// leaves it set to the event time.
 				__main_juliandate(System.DateTime.Now.Ticks.ToString(cul));
 				__main_moonposition();
-				Vb = Vb + " Azimuth: " + System.Math.Round((var__main_az == "" ? (double) 0 : double.Parse(var__main_az, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
-				Vb = Vb + " Altitude: " + System.Math.Round((var__main_ho == "" ? (double) 0 : double.Parse(var__main_ho, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				Vb = Vb + " Azimuth: " + System.Math.Round((var__main_az == "" ? 0 : double.Parse(var__main_az, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				Vb = Vb + " Altitude: " + System.Math.Round((var__main_ho == "" ? 0 : double.Parse(var__main_ho, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				Vb = Vb + " Elevation: " + System.Math.Round(double.Parse(__main_maxelevation(var__main_dez), cul), 2).ToString(cul) + '°'.ToString(cul) + " max.";
 				__main_labmoon.Text = Vb;
-				Vb = " R.A.: " + __main_degreera(((var__main_raz == "" ? (double) 0 : double.Parse(var__main_raz, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
-				Vb = Vb + " Dec: " + __main_degreede(((var__main_dez == "" ? (double) 0 : double.Parse(var__main_dez, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
-				Vb = Vb + " Phase: " + System.Math.Round((var__main_ph == "" ? (double) 0 : double.Parse(var__main_ph, cul)) * (var__main_rad == "" ? (double) 0 : double.Parse(var__main_rad, cul)), 0).ToString(cul) + '°'.ToString(cul) + " Size: ";
+				Vb = " R.A.: " + __main_degreera(((var__main_raz == "" ? 0 : double.Parse(var__main_raz, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
+				Vb = Vb + " Dec: " + __main_degreede(((var__main_dez == "" ? 0 : double.Parse(var__main_dez, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
+				Vb = Vb + " Phase: " + System.Math.Round((var__main_ph == "" ? 0 : double.Parse(var__main_ph, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 0).ToString(cul) + '°'.ToString(cul) + " Size: ";
 				switch ("N2".ToLower(cul)[0]) {
 					case 'd':
-						V = ((int) (var__main_sd == "" ? (double) 0 : double.Parse(var__main_sd, cul))).ToString("N2".ToLower(cul), cul);
+						V = ((int) (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul))).ToString("N2".ToLower(cul), cul);
 						break;
 					default:
-						V = (var__main_sd == "" ? (double) 0 : double.Parse(var__main_sd, cul)).ToString("N2".ToLower(cul), cul);
+						V = (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul)).ToString("N2".ToLower(cul), cul);
 						break;
 				}
 				Vb = Vb + V + "'\r\n";
-				Vb = Vb + " Distance: " + System.Math.Round(var__main_re == "" ? (double) 0 : double.Parse(var__main_re, cul), 0).ToString(cul) + " km\r\n";
-				Vb = Vb + " Moon age: " + System.Math.Round(var__main_mage == "" ? (double) 0 : double.Parse(var__main_mage, cul), 2).ToString(cul) + " days";
+				Vb = Vb + " Distance: " + System.Math.Round(var__main_re == "" ? 0 : double.Parse(var__main_re, cul), 0).ToString(cul) + " km\r\n";
+				Vb = Vb + " Moon age: " + System.Math.Round(var__main_mage == "" ? 0 : double.Parse(var__main_mage, cul), 2).ToString(cul) + " days";
 				__main_labmoonephem.Text = Vb;
 
 				functionReturnValue = "";
@@ -283,9 +283,9 @@ namespace Dbasic
 				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine(__main_numdst.Value.ToString(cul));
 				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine(__main_radgps.Checked.ToString(cul).ToLower(cul));
 				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine(__main_radppc.Checked.ToString(cul).ToLower(cul));
-				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine((string) var__main_ggb);
-				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine((string) var__main_ggl);
-				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine((string) var__main_gga);
+				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine(var__main_ggb);
+				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine(var__main_ggl);
+				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine(var__main_gga);
 				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine(__main_cmbengmet.SelectedIndex.ToString(cul));
 				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine(__main_txtadd.Text);
 				((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine(__main_chkbacklight.Checked.ToString(cul).ToLower(cul));
@@ -300,9 +300,9 @@ namespace Dbasic
 					functionReturnValue = x.ToString(cul);
 					((System.IO.StreamWriter) htStreams["_main_c1"]).WriteLine("0");
 				}
-				if (htStreams.Contains((object) "_main_c1")) {
+				if (htStreams.Contains("_main_c1")) {
 					((IStream) htStreams["_main_c1"]).Close();
-					htStreams.Remove((object) "_main_c1");
+					htStreams.Remove("_main_c1");
 					System.GC.Collect();
 				}
 
@@ -336,7 +336,7 @@ namespace Dbasic
 				_x_step = 1;
 				for (double x = double.Parse(V, cul);x <= _x_end;x += _x_step) {
 					V = x.ToString(cul);
-					__main_cmbaccounts.Items.Add(((string[])(this.var__main_accounts))[V == "" ? (int) 0 : (int)(int.Parse(V, cul))] ?? "");
+					__main_cmbaccounts.Items.Add(((string[])(this.var__main_accounts))[V == "" ? 0 : int.Parse(V, cul)] ?? "");
 				}
 				// Index 1 is selected; with one account that account, and with none no selection.
 				__main_cmbaccounts.SelectedIndex = Math.Min(1, __main_cmbaccounts.Items.Count - 1);
@@ -386,7 +386,7 @@ namespace Dbasic
 			string functionReturnValue = "";
 			string var__main_r = "";
 			try {
-				if (__main_panweather.Visible.ToString(cul).ToLower(cul).ToString(cul).ToLower(cul) == "true") {
+				if (__main_panweather.Visible.ToString(cul).ToLower(cul) == "true") {
 					__main_panweather.Visible = bool.Parse("false".ToLower(cul));
 					__main_frmmain.cancelClose = true;
 					functionReturnValue = "";

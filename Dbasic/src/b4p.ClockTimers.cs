@@ -17,7 +17,7 @@ namespace Dbasic
                 // restored afterwards so other code keeps its own pattern.
                 this.timeFormat = "HH:mm".Replace("M", "m").Replace("S", "s").Replace("T", "t");
                 if (__main_cmbtime.SelectedIndex.ToString(cul) == "1") {
-                    __main_labtm.Text = ((((new System.DateTime((long)(((System.DateTime.Now.Ticks))))).ToString(this.timeFormat, cul)) + " LT"));
+                    __main_labtm.Text = ((((new System.DateTime(System.DateTime.Now.Ticks)).ToString(this.timeFormat, cul)) + " LT"));
                 }
                 else {
                     // Subtracting the stored tick offset from local ticks yields universal time.
@@ -66,7 +66,7 @@ namespace Dbasic
             try {
                 // This wraps an angle into [0, 360). Floor keeps negatives in range: -30 gives -30
                 // - (-1 × 360) = 330, and 725 gives 5.
-                return ((((var__main_x == "" ? 0 : double.Parse(var__main_x, cul)) - System.Math.Floor((double)(((var__main_x == "" ? 0 : double.Parse(var__main_x, cul)) / 360))) * 360)).ToString(cul));
+                return ((((var__main_x == "" ? 0 : double.Parse(var__main_x, cul)) - System.Math.Floor((((var__main_x == "" ? 0 : double.Parse(var__main_x, cul)) / 360))) * 360)).ToString(cul));
             }
             catch (System.Exception ex) {
                 ShowError(ex, "__main_ang");

@@ -106,18 +106,18 @@ namespace Dbasic
 			// find it by name, for example the menus below that attach to "__main_frmmain".
 			__main_frmscancomports = new CEnhancedForm(this);
 			__main_frmscancomports.name = "__main_frmscancomports";
-			((System.Windows.Forms.Form)__main_frmscancomports).Text = "GPS-Astro";
-			((System.Windows.Forms.Form)__main_frmscancomports).BackColor = System.Drawing.Color.FromArgb(-2302756);
+			__main_frmscancomports.Text = "GPS-Astro";
+			__main_frmscancomports.BackColor = System.Drawing.Color.FromArgb(-2302756);
 
 			// The background colour is painted onto the form's own graphics surface straight after
 			// BackColor is set, so that surface starts out in the form colour. The brush is built
 			// from BackColor, so this call must stay after the colour assignment.
 			__main_frmscancomports.graphics.FillRectangle(
-			new SolidBrush(((System.Windows.Forms.Form)__main_frmscancomports).BackColor),
+			new SolidBrush(__main_frmscancomports.BackColor),
 			0,
 			0,
-			((System.Windows.Forms.Form)__main_frmscancomports).Width,
-			((System.Windows.Forms.Form)__main_frmscancomports).Height);
+			__main_frmscancomports.Width,
+			__main_frmscancomports.Height);
 
 			// AddEvents is called before the form goes into htControls. The same pattern is
 			// repeated for every form below.
@@ -205,15 +205,15 @@ namespace Dbasic
 
 			__main_frmsatellites = new CEnhancedForm(this);
 			__main_frmsatellites.name = "__main_frmsatellites";
-			((System.Windows.Forms.Form)__main_frmsatellites).Text = "GPS-Astro";
-			((System.Windows.Forms.Form)__main_frmsatellites).BackColor = System.Drawing.Color.FromArgb(-16777216);
+			__main_frmsatellites.Text = "GPS-Astro";
+			__main_frmsatellites.BackColor = System.Drawing.Color.FromArgb(-16777216);
 
 			__main_frmsatellites.graphics.FillRectangle(
-			new SolidBrush(((System.Windows.Forms.Form)__main_frmsatellites).BackColor),
+			new SolidBrush(__main_frmsatellites.BackColor),
 			0,
 			0,
-			((System.Windows.Forms.Form)__main_frmsatellites).Width,
-			((System.Windows.Forms.Form)__main_frmsatellites).Height);
+			__main_frmsatellites.Width,
+			__main_frmsatellites.Height);
 
 			__main_frmsatellites.AddEvents();
 			htControls.Add("__main_frmsatellites", __main_frmsatellites);
@@ -273,15 +273,15 @@ namespace Dbasic
 
 			__main_frmworldmap = new CEnhancedForm(this);
 			__main_frmworldmap.name = "__main_frmworldmap";
-			((System.Windows.Forms.Form)__main_frmworldmap).Text = "GPS-Astro";
-			((System.Windows.Forms.Form)__main_frmworldmap).BackColor = System.Drawing.Color.FromArgb(-12582912);
+			__main_frmworldmap.Text = "GPS-Astro";
+			__main_frmworldmap.BackColor = System.Drawing.Color.FromArgb(-12582912);
 
 			__main_frmworldmap.graphics.FillRectangle(
-			new SolidBrush(((System.Windows.Forms.Form)__main_frmworldmap).BackColor),
+			new SolidBrush(__main_frmworldmap.BackColor),
 			0,
 			0,
-			((System.Windows.Forms.Form)__main_frmworldmap).Width,
-			((System.Windows.Forms.Form)__main_frmworldmap).Height);
+			__main_frmworldmap.Width,
+			__main_frmworldmap.Height);
 
 			__main_frmworldmap.AddEvents();
 			htControls.Add("__main_frmworldmap", __main_frmworldmap);
@@ -362,15 +362,15 @@ namespace Dbasic
 
 			__main_frmabout = new CEnhancedForm(this);
 			__main_frmabout.name = "__main_frmabout";
-			((System.Windows.Forms.Form)__main_frmabout).Text = "GPS-Astro";
-			((System.Windows.Forms.Form)__main_frmabout).BackColor = System.Drawing.Color.FromArgb(-2302756);
+			__main_frmabout.Text = "GPS-Astro";
+			__main_frmabout.BackColor = System.Drawing.Color.FromArgb(-2302756);
 
 			__main_frmabout.graphics.FillRectangle(
-			new SolidBrush(((System.Windows.Forms.Form)__main_frmabout).BackColor),
+			new SolidBrush(__main_frmabout.BackColor),
 			0,
 			0,
-			((System.Windows.Forms.Form)__main_frmabout).Width,
-			((System.Windows.Forms.Form)__main_frmabout).Height);
+			__main_frmabout.Width,
+			__main_frmabout.Height);
 
 			__main_frmabout.AddEvents();
 			htControls.Add("__main_frmabout", __main_frmabout);
@@ -465,15 +465,15 @@ namespace Dbasic
 
 			__main_frmsetting = new CEnhancedForm(this);
 			__main_frmsetting.name = "__main_frmsetting";
-			((System.Windows.Forms.Form)__main_frmsetting).Text = "GPS-Astro";
-			((System.Windows.Forms.Form)__main_frmsetting).BackColor = System.Drawing.Color.FromArgb(-2302756);
+			__main_frmsetting.Text = "GPS-Astro";
+			__main_frmsetting.BackColor = System.Drawing.Color.FromArgb(-2302756);
 
 			__main_frmsetting.graphics.FillRectangle(
-			new SolidBrush(((System.Windows.Forms.Form)__main_frmsetting).BackColor),
+			new SolidBrush(__main_frmsetting.BackColor),
 			0,
 			0,
-			((System.Windows.Forms.Form)__main_frmsetting).Width,
-			((System.Windows.Forms.Form)__main_frmsetting).Height);
+			__main_frmsetting.Width,
+			__main_frmsetting.Height);
 
 			__main_frmsetting.AddEvents();
 			htControls.Add("__main_frmsetting", __main_frmsetting);
@@ -1057,15 +1057,15 @@ namespace Dbasic
 
 			__main_frmphoto = new CEnhancedForm(this);
 			__main_frmphoto.name = "__main_frmphoto";
-			((System.Windows.Forms.Form)__main_frmphoto).Text = "GPS-Astro";
-			((System.Windows.Forms.Form)__main_frmphoto).BackColor = System.Drawing.Color.FromArgb(-2302756);
+			__main_frmphoto.Text = "GPS-Astro";
+			__main_frmphoto.BackColor = System.Drawing.Color.FromArgb(-2302756);
 
 			__main_frmphoto.graphics.FillRectangle(
-			new SolidBrush(((System.Windows.Forms.Form)__main_frmphoto).BackColor),
+			new SolidBrush(__main_frmphoto.BackColor),
 			0,
 			0,
-			((System.Windows.Forms.Form)__main_frmphoto).Width,
-			((System.Windows.Forms.Form)__main_frmphoto).Height);
+			__main_frmphoto.Width,
+			__main_frmphoto.Height);
 
 			__main_frmphoto.AddEvents();
 			htControls.Add("__main_frmphoto", __main_frmphoto);
@@ -1580,15 +1580,15 @@ namespace Dbasic
 			// because they attach to it by its name.
 			__main_frmmain = new CEnhancedForm(this);
 			__main_frmmain.name = "__main_frmmain";
-			((System.Windows.Forms.Form)__main_frmmain).Text = "GPS-Astro";
-			((System.Windows.Forms.Form)__main_frmmain).BackColor = System.Drawing.Color.FromArgb(-16764672);
+			__main_frmmain.Text = "GPS-Astro";
+			__main_frmmain.BackColor = System.Drawing.Color.FromArgb(-16764672);
 
 			__main_frmmain.graphics.FillRectangle(
-			new SolidBrush(((System.Windows.Forms.Form)__main_frmmain).BackColor),
+			new SolidBrush(__main_frmmain.BackColor),
 			0,
 			0,
-			((System.Windows.Forms.Form)__main_frmmain).Width,
-			((System.Windows.Forms.Form)__main_frmmain).Height);
+			__main_frmmain.Width,
+			__main_frmmain.Height);
 
 			__main_frmmain.AddEvents();
 			htControls.Add("__main_frmmain", __main_frmmain);
@@ -2310,15 +2310,15 @@ namespace Dbasic
 
 			__main_frmsave = new CEnhancedForm(this);
 			__main_frmsave.name = "__main_frmsave";
-			((System.Windows.Forms.Form)__main_frmsave).Text = "GPS-Astro";
-			((System.Windows.Forms.Form)__main_frmsave).BackColor = System.Drawing.Color.FromArgb(-2302756);
+			__main_frmsave.Text = "GPS-Astro";
+			__main_frmsave.BackColor = System.Drawing.Color.FromArgb(-2302756);
 
 			__main_frmsave.graphics.FillRectangle(
-			new SolidBrush(((System.Windows.Forms.Form)__main_frmsave).BackColor),
+			new SolidBrush(__main_frmsave.BackColor),
 			0,
 			0,
-			((System.Windows.Forms.Form)__main_frmsave).Width,
-			((System.Windows.Forms.Form)__main_frmsave).Height);
+			__main_frmsave.Width,
+			__main_frmsave.Height);
 
 			__main_frmsave.AddEvents();
 			htControls.Add("__main_frmsave", __main_frmsave);

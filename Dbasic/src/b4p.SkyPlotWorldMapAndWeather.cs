@@ -217,7 +217,7 @@ htControls.Add("__main_response", __main_response);
 if(CEnhancedObject.htObjectNames.Contains(__main_response)==false) {
 CEnhancedObject.htObjectNames.Add(__main_response,"__main_response");
 }
-System.Windows.Forms.Cursor.Current = (((bool)Convert.ToBoolean("true".ToLower(cul)))==true?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default);
+System.Windows.Forms.Cursor.Current = (Convert.ToBoolean("true".ToLower(cul))==true?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default);
 // Pumping messages lets the wait cursor appear before the blocking request.
 System.Windows.Forms.Application.DoEvents();
 __main_response.Value = __main_request.GetResponse();
@@ -226,15 +226,15 @@ __main_response.Close();
 // An empty reply, or an empty location field in the XML, is treated as having no data.
 if(LCompareEqual(var__main_ht,"")||(var__main_ht.IndexOf("<full>, </full>", 0) > -1)) {
 System.Windows.Forms.MessageBox.Show("Weather data unavailable.", " GPS-Astro", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-System.Windows.Forms.Cursor.Current = (((bool)Convert.ToBoolean("false".ToLower(cul)))==true?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default);
+System.Windows.Forms.Cursor.Current = (Convert.ToBoolean("false".ToLower(cul))==true?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default);
 return "";
 }
 __main_showlocalweather();
 // The cursor is reset on every exit path.
-System.Windows.Forms.Cursor.Current = (((bool)Convert.ToBoolean("false".ToLower(cul)))==true?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default);
+System.Windows.Forms.Cursor.Current = (Convert.ToBoolean("false".ToLower(cul))==true?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default);
 return "";
 }
-System.Windows.Forms.Cursor.Current = (((bool)Convert.ToBoolean("false".ToLower(cul)))==true?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default);
+System.Windows.Forms.Cursor.Current = (Convert.ToBoolean("false".ToLower(cul))==true?System.Windows.Forms.Cursors.WaitCursor:System.Windows.Forms.Cursors.Default);
 System.Windows.Forms.MessageBox.Show("Device is offline.", " GPS-Astro", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 return "";
 }

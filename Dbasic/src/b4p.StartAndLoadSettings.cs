@@ -153,9 +153,9 @@ namespace Dbasic
 
 				// The ephemeris and moon labels start fully off-screen to the left so the slide
 				// animation can bring them in.
-				__main_labsunephem.Left = Convert.ToInt32(0 - __main_labsunephem.Width);
-				__main_labmoon.Left = Convert.ToInt32(0 - __main_labmoon.Width);
-				__main_labmoonephem.Left = Convert.ToInt32(0 - __main_labmoonephem.Width);
+				__main_labsunephem.Left = 0 - __main_labsunephem.Width;
+				__main_labmoon.Left = 0 - __main_labmoon.Width;
+				__main_labmoonephem.Left = 0 - __main_labmoonephem.Width;
 
 				// Creates 12 signal bars, one per index Sig0..Sig11, stacked 8 pixels apart from y
 				// = 53; each is 1 pixel wide and 7 high, so the 1-pixel gap separates them.
@@ -167,13 +167,13 @@ namespace Dbasic
 
 					signalLabel.name = "_" + Dbasic.Other.FixRuntimeControlName("Sig" + var__main_i, "main").ToLower(cul);
 
-					signalLabel.Left = Convert.ToInt32(195);
+					signalLabel.Left = 195;
 
 					signalLabel.Top = Convert.ToInt32(53 + (string.IsNullOrEmpty(var__main_i) ? 0 : double.Parse(var__main_i, cul)) * 8);
 
-					signalLabel.Width = Convert.ToInt32(1);
+					signalLabel.Width = 1;
 
-					signalLabel.Height = Convert.ToInt32(7);
+					signalLabel.Height = 7;
 
 					signalLabel.Text = "";
 
@@ -210,7 +210,7 @@ namespace Dbasic
 		{
 			try
 			{
-				__main_txtdescription.Text = __main_cmbdescription.Items[Convert.ToInt32(__main_cmbdescription.SelectedIndex)].ToString();
+				__main_txtdescription.Text = __main_cmbdescription.Items[__main_cmbdescription.SelectedIndex].ToString();
 				return "";
 			}
 			catch (Exception exception)
@@ -451,17 +451,17 @@ namespace Dbasic
 			{
 				var__main_hra = ((string.IsNullOrEmpty(var__main_x) ? 0 : double.Parse(var__main_x, cul)) / double.Parse("15", cul)).ToString(cul);
 
-				var__main_m = Math.Floor((double)(string.IsNullOrEmpty(var__main_hra) ? 0 : double.Parse(var__main_hra, cul))).ToString(cul);
+				var__main_m = Math.Floor((string.IsNullOrEmpty(var__main_hra) ? 0 : double.Parse(var__main_hra, cul))).ToString(cul);
 
 				var__main_s = (((string.IsNullOrEmpty(var__main_hra) ? 0 : double.Parse(var__main_hra, cul)) - (string.IsNullOrEmpty(var__main_m) ? 0 : double.Parse(var__main_m, cul))) * double.Parse("60", cul)).ToString(cul);
 
-				var__main_ms = (((string.IsNullOrEmpty(var__main_s) ? 0 : double.Parse(var__main_s, cul)) - Math.Floor((double)(string.IsNullOrEmpty(var__main_s) ? 0 : double.Parse(var__main_s, cul)))) * double.Parse("60", cul)).ToString(cul);
+				var__main_ms = (((string.IsNullOrEmpty(var__main_s) ? 0 : double.Parse(var__main_s, cul)) - Math.Floor((string.IsNullOrEmpty(var__main_s) ? 0 : double.Parse(var__main_s, cul)))) * double.Parse("60", cul)).ToString(cul);
 
 				var__main_se = (string.Format(cul, "{0:d" + "2}", (int)(string.IsNullOrEmpty(var__main_m) ? 0 : double.Parse(var__main_m, cul)))) + "h";
 
-				var__main_hs = (string.Format(cul, "{0:d" + "2}", (int)Math.Floor((double)(string.IsNullOrEmpty(var__main_s) ? 0 : double.Parse(var__main_s, cul))))) + "m";
+				var__main_hs = (string.Format(cul, "{0:d" + "2}", (int)Math.Floor((string.IsNullOrEmpty(var__main_s) ? 0 : double.Parse(var__main_s, cul))))) + "m";
 
-				var__main_ss = (string.Format(cul, "{0:d" + "2}", (int)Math.Floor((double)(string.IsNullOrEmpty(var__main_ms) ? 0 : double.Parse(var__main_ms, cul))))) + "s";
+				var__main_ss = (string.Format(cul, "{0:d" + "2}", (int)Math.Floor((string.IsNullOrEmpty(var__main_ms) ? 0 : double.Parse(var__main_ms, cul))))) + "s";
 
 				return var__main_se + var__main_hs + var__main_ss;
 			}
@@ -488,9 +488,9 @@ namespace Dbasic
 				// "no rise or set" marker that readers must check.
 				if (Math.Abs(string.IsNullOrEmpty(returnValue) ? 0 : double.Parse(returnValue, cul)) > 1)
 				{
-					var__main_lra = ((double)-9999).ToString(cul);
+					var__main_lra = (-9999).ToString(cul);
 
-					var__main_lsa = ((double)-9999).ToString(cul);
+					var__main_lsa = (-9999).ToString(cul);
 				}
 				else
 				{
@@ -498,7 +498,7 @@ namespace Dbasic
 
 					// The set azimuth mirrors the rise azimuth about north; for example a rise at
 					// 60 gives a set at 300.
-					var__main_lsa = ((double)360 - Math.Acos(string.IsNullOrEmpty(returnValue) ? 0 : double.Parse(returnValue, cul)) * (string.IsNullOrEmpty(var__main_rad) ? 0 : double.Parse(var__main_rad, cul))).ToString(cul);
+					var__main_lsa = (360 - Math.Acos(string.IsNullOrEmpty(returnValue) ? 0 : double.Parse(returnValue, cul)) * (string.IsNullOrEmpty(var__main_rad) ? 0 : double.Parse(var__main_rad, cul))).ToString(cul);
 				}
 
 				return "";
@@ -584,7 +584,7 @@ namespace Dbasic
 		{
 			try
 			{
-				return (string.IsNullOrEmpty(var__main_x) ? 0 : double.Parse(var__main_x, cul) - Math.Floor((double)(string.IsNullOrEmpty(var__main_x) ? 0 : double.Parse(var__main_x, cul)) / double.Parse("24", cul)) * double.Parse("24", cul)).ToString(cul);
+				return (string.IsNullOrEmpty(var__main_x) ? 0 : double.Parse(var__main_x, cul) - Math.Floor((string.IsNullOrEmpty(var__main_x) ? 0 : double.Parse(var__main_x, cul)) / double.Parse("24", cul)) * double.Parse("24", cul)).ToString(cul);
 			}
 			catch (Exception exception)
 			{

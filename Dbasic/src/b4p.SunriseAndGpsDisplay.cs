@@ -242,7 +242,7 @@ a = localVars[0];
 if (err__main_getimage==1) {
 err__main_getimage = 0;
 Cursor.Current = Cursors.Default;
-MessageBox.Show("Error loading weather image or device is offline.", " GPS-Astro", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1).ToString(cul);
+MessageBox.Show("Error loading weather image or device is offline.", " GPS-Astro", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 return "";
 }
 if (err__main_getimage==2) {
@@ -315,18 +315,18 @@ var__main_currtime = localVars[1];
 var__main_answotime = localVars[0];
 if (err__main_imgbuttsettime_click==1) {
 err__main_imgbuttsettime_click = 0;
-MessageBox.Show("Error setting Date and Time.", " GPS Date and Time", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1).ToString(cul);
+MessageBox.Show("Error setting Date and Time.", " GPS Date and Time", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 return "";
 }
 }
 // Setting the clock from device time would be circular, so GPS time must be the selected source.
 if (LCompareEqual(__main_radppc.Checked.ToString(cul).ToLower(cul),true.ToString(cul).ToLower(cul))) {
-MessageBox.Show("Check 'Use GPS Time' in Settings.", " GPS Date and Time", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1).ToString(cul);
+MessageBox.Show("Check 'Use GPS Time' in Settings.", " GPS Date and Time", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 __main_frmsetting.show();
 return functionReturnValue;
 }
 if (__main_gps.Time.ToString(cul)=="0") {
-MessageBox.Show("GPS Time not available.", " GPS Date and Time", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1).ToString(cul);
+MessageBox.Show("GPS Time not available.", " GPS Date and Time", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 return functionReturnValue;
 }
 // dtz is added to GPS time to convert it to local time before it is shown and set.
@@ -336,9 +336,9 @@ var__main_answotime = ((int)MessageBox.Show("GPS date and time converted to loca
 if (LCompareEqual(var__main_answotime,((int)DialogResult.No).ToString(cul))) return functionReturnValue;
 err = 1;
 // SetDate takes month, day, year in that order. The date is set before the time.
-__main_systime.SetDate((int)new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Month,(int)new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Day,(int)new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Year);
-__main_systime.SetTime((int)new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Hour,(int)new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Minute,(int)new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Second);
-MessageBox.Show("GPS Date and Time set.", " GPS Date and Time", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1).ToString(cul);
+__main_systime.SetDate(new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Month,new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Day,new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Year);
+__main_systime.SetTime(new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Hour,new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Minute,new DateTime((long)(var__main_currtime==""?0:double.Parse(var__main_currtime,cul))).Second);
+MessageBox.Show("GPS Date and Time set.", " GPS Date and Time", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 functionReturnValue = "";
 }
 			catch (Exception ex) {
@@ -408,7 +408,7 @@ __main_alfiles.Clear();
 __main_cmbattach.Items.Clear();
 __main_cmbattach.Items.Add("No attachment");
 // Searches the kml subfolder of the program directory for *.kml files.
-Other.FileSearch("__main_alfiles", b4pdir + "\\kml\\", "*.kml").ToString(cul);
+Other.FileSearch("__main_alfiles", b4pdir + "\\kml\\", "*.kml");
 __main_alfiles.Sort(Other.GetComparer(1));
 a = "0";
 var_x = ((__main_alfiles.Count)-1);

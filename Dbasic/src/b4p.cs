@@ -457,7 +457,7 @@ namespace Dbasic
 			var__main_coo = new double[0] ;
 			var__main_switch = "false";
 			var__main_ephem = "false";
-			var__main_rad = ((double)57.29577951308238).ToString(cul);
+			var__main_rad = 57.29577951308238.ToString(cul);
 			var__main_pi = "3.14159265358979";
 			var__main_pi2 = "6.28318530717958";
 			var__main_rad = "57.2957795130824";
@@ -549,7 +549,7 @@ namespace Dbasic
 			try
 			{
 				timeFormat = "zzz".Replace("M","m").Replace("S","s").Replace("T","t");
-				var__main_zt = (new System.DateTime((long)DateTime.Now.Ticks)).ToString(timeFormat,cul).Replace(":",".");
+				var__main_zt = (new System.DateTime(DateTime.Now.Ticks)).ToString(timeFormat,cul).Replace(":",".");
 				timeFormat = "HH:mm:ss".Replace("M","m").Replace("S","s").Replace("T","t");
 
 				var_gettimezone = var__main_zt;
@@ -672,7 +672,7 @@ namespace Dbasic
 			{
 				// This is today's local midnight in ticks, since one day is 8.64e11 ticks.
 				// var__main_tmoon is a day fraction, so the first guess of 0.5 is noon.
-				var__main_counter = Math.Floor((double)(System.DateTime.Now.Ticks - System.DateTime.Now.Ticks % 8.64e+11)).ToString(cul);
+				var__main_counter = Math.Floor((System.DateTime.Now.Ticks - System.DateTime.Now.Ticks % 8.64e+11)).ToString(cul);
 				var__main_tmoon = "0.5";
 
 				var__main_pp = "1";
