@@ -395,8 +395,7 @@ namespace Dbasic
 				__main_gps.GetDeviceData();
 				if (__main_gps.DeviceState == "On") {
 					var__main_r = ((int) MessageBox.Show("GPS is still active. Sure to close GPS-Astro?", " Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul);
-					// 7 is the integer value of DialogResult.No.
-					if (LCompareEqual(var__main_r, "7")) {
+					if (LCompareEqual(var__main_r, ((int)DialogResult.No).ToString(cul))) {
 						__main_frmmain.cancelClose = true;
 						functionReturnValue = "";
 						return functionReturnValue;

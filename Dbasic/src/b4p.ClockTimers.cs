@@ -49,10 +49,9 @@ namespace Dbasic
             try {
                 var__main_zt = __main_txtzt.Text;
                 var__main_sv = __main_numdst.Value.ToString(cul);
-                // Hours are converted to DateTime ticks: 1 h = 3600 s × 10,000,000 ticks/s =
-                // 3.6e10. A zone of +5 with a daylight-saving offset of 1 gives 6 × 3.6e10 =
-                // 2.16e11 ticks.
-                var__main_dtz = (((((var__main_zt == "" ? 0 : double.Parse(var__main_zt, cul)) + (var__main_sv == "" ? 0 : double.Parse(var__main_sv, cul))) * 3.6e10)).ToString(cul));
+                // Hours are converted to DateTime ticks. A zone of +5 with a daylight-saving
+                // offset of 1 gives 6 hours, 2.16e11 ticks.
+                var__main_dtz = (((((var__main_zt == "" ? 0 : double.Parse(var__main_zt, cul)) + (var__main_sv == "" ? 0 : double.Parse(var__main_sv, cul))) * System.TimeSpan.TicksPerHour)).ToString(cul));
                 return "";
             }
             catch (System.Exception ex) {

@@ -699,10 +699,9 @@ namespace Dbasic
 
 					__main_numdst.Value = Convert.ToInt32(string.IsNullOrEmpty(var__main_sv) ? 0 : double.Parse(var__main_sv, cul));
 
-					// Zone offset plus daylight-saving hours, scaled by 36,000,000,000 (3600 s
-					// times 10,000,000 ticks per second), giving an offset in 100 ns ticks; for
+					// Zone offset plus daylight-saving hours, as an offset in 100 ns ticks; for
 					// example 2 + 1 hours gives 108,000,000,000.
-					var__main_dtz = (((string.IsNullOrEmpty(var__main_zt) ? 0 : double.Parse(var__main_zt, cul)) + (string.IsNullOrEmpty(var__main_sv) ? 0 : double.Parse(var__main_sv, cul))) * double.Parse("36000000000", cul)).ToString(cul);
+					var__main_dtz = (((string.IsNullOrEmpty(var__main_zt) ? 0 : double.Parse(var__main_zt, cul)) + (string.IsNullOrEmpty(var__main_sv) ? 0 : double.Parse(var__main_sv, cul))) * TimeSpan.TicksPerHour).ToString(cul);
 
 					__main_radgps.Checked = bool.Parse(((var__main_11error = ((StreamReader)htStreams["_main_c1"]).ReadLine()) == null ? "@eof@" : var__main_11error).ToLower(cul));
 

@@ -205,10 +205,9 @@ namespace Dbasic
 				// with an offset of 2 gives 12.5 h, which is 187.5 degrees before __main_ang is
 				// applied.
 				__main_fc = __main_ang((((((new DateTime((long)(var__main_x==null?0d:((var__main_x.Length>0)?double.Parse(var__main_x, cul):0d)))).Hour)-((var__main_zt==null?0d:((var__main_zt.Length>0)?double.Parse(var__main_zt, cul):0d))+(var__main_sv==null?0d:((var__main_sv.Length>0)?double.Parse(var__main_sv, cul):0d))))+(((new DateTime((long)(var__main_x==null?0d:((var__main_x.Length>0)?double.Parse(var__main_x, cul):0d)))).Minute)/60.0)+(((new DateTime((long)(var__main_x==null?0d:((var__main_x.Length>0)?double.Parse(var__main_x, cul):0d)))).Second)/3600.0))*15.0).ToString(cul));
-				// A tick is 100 ns, so 864000000000 ticks make one day. 1721425.5 is the Julian
-				// date of the DateTime zero point. The offset is removed in days, so the result is
-				// a UT Julian date.
-				var__main_jd = ((var__main_x==null?0d:((var__main_x.Length>0)?double.Parse(var__main_x, cul):0d))/864000000000.0+1721425.5-((var__main_zt==null?0d:((var__main_zt.Length>0)?double.Parse(var__main_zt, cul):0d))+(var__main_sv==null?0d:((var__main_sv.Length>0)?double.Parse(var__main_sv, cul):0d)))/24.0).ToString(cul);
+				// The ticks are turned into days. 1721425.5 is the Julian date of the DateTime zero
+				// point. The offset is removed in days, so the result is a UT Julian date.
+				var__main_jd = ((var__main_x==null?0d:((var__main_x.Length>0)?double.Parse(var__main_x, cul):0d))/TimeSpan.TicksPerDay+1721425.5-((var__main_zt==null?0d:((var__main_zt.Length>0)?double.Parse(var__main_zt, cul):0d))+(var__main_sv==null?0d:((var__main_sv.Length>0)?double.Parse(var__main_sv, cul):0d)))/24.0).ToString(cul);
 				// Julian centuries from J2000 for the obliquity polynomial. It uses the same
 				// 0.00074074-day shift as __main_sunposition.
 				var__main_t = (((var__main_jd==null?0d:((var__main_jd.Length>0)?double.Parse(var__main_jd, cul):0d))-2451545.0+0.00074074)/36525.0).ToString(cul);

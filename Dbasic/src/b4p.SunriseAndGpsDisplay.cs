@@ -50,9 +50,8 @@ var_y = double.Parse(var__main_mind,cul);
 // Three passes, mind 1 to maxd 3. Each pass recomputes the sun's position at the previous estimate
 // and moves the time by the remaining hour-angle error, so the result converges.
 for (var_val = var_y;var_val<=var_x; var_val++){
-// The day fraction is turned back into ticks before it is added to midnight, e.g. 0.5 * 8.64e+11 =
-// 4.32e+11 ticks, which is 12:00.
-__main_juliandate(((var__main_julnew==""?0:double.Parse(var__main_julnew,cul))+(var__main_time==""?0:double.Parse(var__main_time,cul))*8.64e+11).ToString(cul));
+// The day fraction is turned back into ticks before it is added to midnight, e.g. 0.5 day is 12:00.
+__main_juliandate(((var__main_julnew==""?0:double.Parse(var__main_julnew,cul))+(var__main_time==""?0:double.Parse(var__main_time,cul))*TimeSpan.TicksPerDay).ToString(cul));
 __main_sunposition();
 // e is scaled from var__main_sl by rad, and line 65 compares it with raz scaled by rad as well.
 // Both terms must be in the same unit before they are subtracted.

@@ -682,7 +682,7 @@ namespace Dbasic
 				// current guess, because the moon moves noticeably during a day.
 				while (var_3 <= var_2)
 				{
-					__main_juliandate((ParseNumber(var__main_counter) + ParseNumber(var__main_tmoon) * 8.64e+11).ToString(cul));
+					__main_juliandate((ParseNumber(var__main_counter) + ParseNumber(var__main_tmoon) * TimeSpan.TicksPerDay).ToString(cul));
 					__main_moonposition();
 					var__main_l0 = (ParseNumber(var__main_sl) * ParseNumber(var__main_rad)).ToString(cul);
 					var__main_p0 = (ParseNumber(var__main_p_moon) * ParseNumber(var__main_rad)).ToString(cul);
