@@ -53,7 +53,7 @@ for (var_val = var_y;var_val<=var_x; var_val++){
 // The day fraction is turned back into ticks before it is added to midnight, e.g. 0.5 day is 12:00.
 __main_juliandate(((var__main_julnew==""?0:double.Parse(var__main_julnew,cul))+(var__main_time==""?0:double.Parse(var__main_time,cul))*TimeSpan.TicksPerDay).ToString(cul));
 __main_sunposition();
-// e is scaled from var__main_sl by rad, and line 65 compares it with raz scaled by rad as well.
+// e is scaled from var__main_sl by rad, and the t line below compares it with raz scaled by rad as well.
 // Both terms must be in the same unit before they are subtracted.
 var__main_e = ((var__main_sl==""?0:double.Parse(var__main_sl,cul))*(var__main_rad==""?0:double.Parse(var__main_rad,cul))).ToString(cul);
 // q and k are divided by r_sun, so they shrink as r_sun grows. If r_sun is empty it parses as 0
@@ -160,7 +160,7 @@ var__main_lt = __main_gps.Time.ToString(cul);
 }
 else {
 // With device time selected, dtz is subtracted so lt is in the same base as GPS time. For LT the
-// offset is added back at line 141.
+// offset is added back just below.
 var__main_lt = (DateTime.Now.Ticks-(var__main_dtz==""?0:double.Parse(var__main_dtz,cul))).ToString(cul);
 }
 if (LCompareEqual(__main_cmbtime.SelectedIndex.ToString(cul),"1")) {
