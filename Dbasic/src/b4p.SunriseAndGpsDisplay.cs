@@ -33,9 +33,9 @@ namespace Dbasic
 			string var__main_j = "";
 			string var__main_mind = "";
 			string var__main_maxd = "";
-			double var_x;
-			double var_y;
-			double var_val;
+			double last;
+			double first;
+			double counter;
 		
 			try {
 // Ticks count 100 ns units and 8.64e+11 ticks make one day, so subtracting the remainder truncates
@@ -45,11 +45,11 @@ var__main_julnew = Math.Floor(DateTime.Now.Ticks - DateTime.Now.Ticks % 8.64e+11
 var__main_time = "0.5";
 var__main_mind = "1";
 var__main_maxd = "3";
-var_x = double.Parse(var__main_maxd,cul);
-var_y = double.Parse(var__main_mind,cul);
+last = double.Parse(var__main_maxd,cul);
+first = double.Parse(var__main_mind,cul);
 // Three passes, mind 1 to maxd 3. Each pass recomputes the sun's position at the previous estimate
 // and moves the time by the remaining hour-angle error, so the result converges.
-for (var_val = var_y;var_val<=var_x; var_val++){
+for (counter = first;counter<=last; counter++){
 // The day fraction is turned back into ticks before it is added to midnight, e.g. 0.5 day is 12:00.
 __main_juliandate(((var__main_julnew==""?0:double.Parse(var__main_julnew,cul))+(var__main_time==""?0:double.Parse(var__main_time,cul))*TimeSpan.TicksPerDay).ToString(cul));
 __main_sunposition();
@@ -90,7 +90,7 @@ var__main_truea = ((var__main_truea==""?0:double.Parse(var__main_truea,cul))+360
 // correction. For example, 15° / 360 = 0.041667 day, which is 1 hour.
 var__main_u = ((var__main_truea==""?0:double.Parse(var__main_truea,cul))/360).ToString(cul);
 var__main_time = ((var__main_time==""?0:double.Parse(var__main_time,cul))+(var__main_u==""?0:double.Parse(var__main_u,cul))).ToString(cul);
-var__main_mind = (var_val+1).ToString(cul);
+var__main_mind = (counter+1).ToString(cul);
 }
 // Only rs of -1 or 1 stores a result, in sunrise or sunset. The return value is always "", or
 // "--:--" when there is no event.
@@ -142,12 +142,12 @@ functionReturnValue = "";
 		private string __main_displaygps()
 		{
 			string functionReturnValue = "";
-			string a = "";
+			string signal = "";
 			string var__main_o = "";
 			string var__main_n = "";
-			double var_x;
-			double var_y;
-			double var_val9;
+			double last;
+			double first;
+			double counter;
 		
 			try {
 var__main_o = " Fix: "+__main_gps.FixType.Replace("Unknown","?")+", ";
@@ -209,12 +209,12 @@ var__main_sats = __main_gps.GetSatellitesData();
 var__main_n = "0";
 // Sats is a 2-D string array, one row per satellite, with signal strength in column 1. Control
 // SigN must exist for every row index N.
-var_x = ((Array)var__main_sats).GetLength(0)-1;
-var_y = double.Parse(var__main_n,cul);
-for (var_val9 = var_y;var_val9<=var_x; var_val9++){
-a = ((string[,])var__main_sats)[(int)(var__main_n==""?0:double.Parse(var__main_n,cul)), 1];
-((Control)htControls["_"+Dbasic.Other.FixRuntimeControlName("Sig"+var__main_n,"main").ToLower(cul)]).Width = (int)((a==null?0:double.Parse(a==""?"0":a,cul))+2);
-var__main_n = (var_val9+1).ToString(cul);
+last = ((Array)var__main_sats).GetLength(0)-1;
+first = double.Parse(var__main_n,cul);
+for (counter = first;counter<=last; counter++){
+signal = ((string[,])var__main_sats)[(int)(var__main_n==""?0:double.Parse(var__main_n,cul)), 1];
+((Control)htControls["_"+Dbasic.Other.FixRuntimeControlName("Sig"+var__main_n,"main").ToLower(cul)]).Width = (int)((signal==null?0:double.Parse(signal==""?"0":signal,cul))+2);
+var__main_n = (counter+1).ToString(cul);
 }
 if (LCompareEqual(__main_frmsatellites.Visible.ToString(cul).ToLower(cul),"true")) {
 __main_updatesatellites();
@@ -230,14 +230,14 @@ functionReturnValue = "";
 		private string __main_getimage(string var__main_u, string var__main_f)
 		{
 			string functionReturnValue = "";
-			string a = "";
+			string count = "";
 			int err = 0;
 			try {
 // When the catch below re-enters this method, err__main_getimage records the stage that failed. 1
 // means the request failed and a message is shown; 2 means it failed while saving and it returns
 // silently.
 if (err__main_getimage>0) {
-a = localVars[0];
+count = localVars[0];
 if (err__main_getimage==1) {
 err__main_getimage = 0;
 Cursor.Current = Cursors.Default;
@@ -278,11 +278,11 @@ __main_writer = new BinaryFile.BinaryFile(((Stream)htStreams["_main_c1"]),bool.P
 htControls.Add("__main_writer",__main_writer);
 if (CEnhancedObject.htObjectNames.Contains(__main_writer)==false) CEnhancedObject.htObjectNames.Add(__main_writer,"__main_writer");
 var__main_buffer = new Byte[4096];
-a = __main_reader.ReadBytes(((byte[])var__main_buffer),4096).ToString(cul);
+count = __main_reader.ReadBytes(((byte[])var__main_buffer),4096).ToString(cul);
 // Copies in 4096-byte blocks until ReadBytes returns 0.
-while ((a==""?0:double.Parse(a,cul))>0) {
-__main_writer.WriteBytes(((byte[])var__main_buffer),0,(int)(a==""?0:double.Parse(a,cul)));
-a = __main_reader.ReadBytes(((byte[])var__main_buffer),4096).ToString(cul);
+while ((count==""?0:double.Parse(count,cul))>0) {
+__main_writer.WriteBytes(((byte[])var__main_buffer),0,(int)(count==""?0:double.Parse(count,cul)));
+count = __main_reader.ReadBytes(((byte[])var__main_buffer),4096).ToString(cul);
 }
 if (htStreams.Contains("_main_c1")) { ((IStream)htStreams["_main_c1"]).Close();htStreams.Remove("_main_c1");GC.Collect();}
 __main_response.Close();
@@ -293,7 +293,7 @@ return functionReturnValue;
 				if (err>0) {
 					lastError = ex;
 					err__main_getimage = err;
-					localVars = new string[] {a};
+					localVars = new string[] {count};
 					// The failing stage is recorded and the method calls itself once; the flag
 					// checked at the top ends that second call.
 					return __main_getimage(var__main_u, var__main_f);
@@ -397,10 +397,10 @@ functionReturnValue = "";
 		private string __main_getkmlfiles()
 		{
 			string functionReturnValue = "";
-			string a = "";
-			double var_x;
-			double var_y;
-			double var_val;
+			string index = "";
+			double last;
+			double first;
+			double counter;
 		
 			try {
 __main_alfiles.Clear();
@@ -409,13 +409,13 @@ __main_cmbattach.Items.Add("No attachment");
 // Searches the kml subfolder of the program directory for *.kml files.
 Other.FileSearch("__main_alfiles", b4pdir + "\\kml\\", "*.kml");
 __main_alfiles.Sort(Other.GetComparer(1));
-a = "0";
-var_x = ((__main_alfiles.Count)-1);
-var_y = double.Parse(a,cul);
+index = "0";
+last = ((__main_alfiles.Count)-1);
+first = double.Parse(index,cul);
 // Index 0 in the combo box is always "No attachment", so file i is found at index i+1.
-for (var_val = var_y;var_val<=var_x; var_val++){
-__main_cmbattach.Items.Add(Path.GetFileName(__main_alfiles[(int)(a==""?0:double.Parse(a,cul))].ToString()).ToLower(cul));
-a = (var_val+1).ToString(cul);
+for (counter = first;counter<=last; counter++){
+__main_cmbattach.Items.Add(Path.GetFileName(__main_alfiles[(int)(index==""?0:double.Parse(index,cul))].ToString()).ToLower(cul));
+index = (counter+1).ToString(cul);
 }
 functionReturnValue = "";
 }
