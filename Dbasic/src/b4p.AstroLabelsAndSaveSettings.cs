@@ -150,8 +150,8 @@ namespace Dbasic
 		private string __main_calcastro()
 		{
 			string functionReturnValue = "";
-			string V = "";
-			string Vb = "";
+			string value = "";
+			string text = "";
 
 			try {
 				// Converts degrees to radians by dividing by var__main_rad, which is degrees per
@@ -164,94 +164,94 @@ namespace Dbasic
 				// declination var__main_dez that the rise or set computation has just left behind.
 				__main_sunriseset((-1).ToString(cul));
 				__main_risesetazimuth(var__main_dez, var__main_gb);
-				Vb = " Rise: " + __main_hours2hhmm(var__main_sunrise) + " @Az " + System.Math.Round(var__main_lra == "" ? 0 : double.Parse(var__main_lra, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				text = " Rise: " + __main_hours2hhmm(var__main_sunrise) + " @Az " + System.Math.Round(var__main_lra == "" ? 0 : double.Parse(var__main_lra, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				__main_sunriseset("1");
 				__main_risesetazimuth(var__main_dez, var__main_gb);
-				Vb = Vb + " Set: " + __main_hours2hhmm(var__main_sunset) + " @Az " + System.Math.Round(var__main_lsa == "" ? 0 : double.Parse(var__main_lsa, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				text = text + " Set: " + __main_hours2hhmm(var__main_sunset) + " @Az " + System.Math.Round(var__main_lsa == "" ? 0 : double.Parse(var__main_lsa, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				// The Julian date is set from the current ticks only after rise and set, so the
 				// position shown is for now, not for the rise or set instant.
 				__main_juliandate(System.DateTime.Now.Ticks.ToString(cul));
 				__main_sunposition();
-				Vb = Vb + " Azimuth: " + System.Math.Round((var__main_az == "" ? 0 : double.Parse(var__main_az, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
-				Vb = Vb + " Altitude: " + System.Math.Round((var__main_ho == "" ? 0 : double.Parse(var__main_ho, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
-				Vb = Vb + " Elevation: " + System.Math.Round(double.Parse(__main_maxelevation(var__main_dez), cul), 2).ToString(cul) + '°'.ToString(cul) + " max.";
-				__main_labsun.Text = Vb;
-				Vb = " R.A.: " + __main_degreera(((var__main_raz == "" ? 0 : double.Parse(var__main_raz, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
-				Vb = Vb + " Dec: " + __main_degreede(((var__main_dez == "" ? 0 : double.Parse(var__main_dez, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
+				text = text + " Azimuth: " + System.Math.Round((var__main_az == "" ? 0 : double.Parse(var__main_az, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				text = text + " Altitude: " + System.Math.Round((var__main_ho == "" ? 0 : double.Parse(var__main_ho, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				text = text + " Elevation: " + System.Math.Round(double.Parse(__main_maxelevation(var__main_dez), cul), 2).ToString(cul) + '°'.ToString(cul) + " max.";
+				__main_labsun.Text = text;
+				text = " R.A.: " + __main_degreera(((var__main_raz == "" ? 0 : double.Parse(var__main_raz, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
+				text = text + " Dec: " + __main_degreede(((var__main_dez == "" ? 0 : double.Parse(var__main_dez, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
 				// The switch on the format's first letter handles an integer "d" format, which
 				// needs an int cast. With "n1" the default branch always runs.
 				switch ("N1".ToLower(cul)[0]) {
 					case 'd':
-						V = ((int) ((var__main_l_sun == "" ? 0 : double.Parse(var__main_l_sun, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)))).ToString("N1".ToLower(cul), cul);
+						value = ((int) ((var__main_l_sun == "" ? 0 : double.Parse(var__main_l_sun, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)))).ToString("N1".ToLower(cul), cul);
 						break;
 					default:
-						V = ((var__main_l_sun == "" ? 0 : double.Parse(var__main_l_sun, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString("N1".ToLower(cul), cul);
+						value = ((var__main_l_sun == "" ? 0 : double.Parse(var__main_l_sun, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString("N1".ToLower(cul), cul);
 						break;
 				}
-				Vb = Vb + " Ecliptic: " + V + '°'.ToString(cul) + "\r\n";
+				text = text + " Ecliptic: " + value + '°'.ToString(cul) + "\r\n";
 				switch ("F5".ToLower(cul)[0]) {
 					case 'd':
-						V = ((int) (var__main_r_sun == "" ? 0 : double.Parse(var__main_r_sun, cul))).ToString("F5".ToLower(cul), cul);
+						value = ((int) (var__main_r_sun == "" ? 0 : double.Parse(var__main_r_sun, cul))).ToString("F5".ToLower(cul), cul);
 						break;
 					default:
-						V = (var__main_r_sun == "" ? 0 : double.Parse(var__main_r_sun, cul)).ToString("F5".ToLower(cul), cul);
+						value = (var__main_r_sun == "" ? 0 : double.Parse(var__main_r_sun, cul)).ToString("F5".ToLower(cul), cul);
 						break;
 				}
-				Vb = Vb + " Distance: " + V + " AU\r\n";
+				text = text + " Distance: " + value + " AU\r\n";
 				switch ("F2".ToLower(cul)[0]) {
 					case 'd':
-						V = ((int) (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul))).ToString("F2".ToLower(cul), cul);
+						value = ((int) (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul))).ToString("F2".ToLower(cul), cul);
 						break;
 					default:
-						V = (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul)).ToString("F2".ToLower(cul), cul);
+						value = (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul)).ToString("F2".ToLower(cul), cul);
 						break;
 				}
-				Vb = Vb + " Size: " + V + "'";
-				__main_labsunephem.Text = Vb;
+				text = text + " Size: " + value + "'";
+				__main_labsunephem.Text = text;
 				// moonriseset returns the time text itself and sets var__main_mriseset. An azimuth
 				// is appended only when it reports "true", for example when the moon neither rises
 				// nor sets that day.
-				Vb = " Rise: " + __main_moonriseset((-1).ToString(cul));
+				text = " Rise: " + __main_moonriseset((-1).ToString(cul));
 
 				if (LCompareEqual(var__main_mriseset, "true")) {
 					__main_risesetazimuth(var__main_dez, var__main_gb);
-					Vb = Vb + " @Az " + System.Math.Round(var__main_lra == "" ? 0 : double.Parse(var__main_lra, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
+					text = text + " @Az " + System.Math.Round(var__main_lra == "" ? 0 : double.Parse(var__main_lra, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				}
 				else {
-					Vb = Vb + "\r\n";
+					text = text + "\r\n";
 				}
-				Vb = Vb + " Set: " + __main_moonriseset("1");
+				text = text + " Set: " + __main_moonriseset("1");
 
 				if (LCompareEqual(var__main_mriseset, "true")) {
 					__main_risesetazimuth(var__main_dez, var__main_gb);
-					Vb = Vb + " @Az " + System.Math.Round(var__main_lsa == "" ? 0 : double.Parse(var__main_lsa, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
+					text = text + " @Az " + System.Math.Round(var__main_lsa == "" ? 0 : double.Parse(var__main_lsa, cul), 1).ToString(cul) + '°'.ToString(cul) + "\r\n";
 				}
 				else {
-					Vb = Vb + "\r\n";
+					text = text + "\r\n";
 				}
 				// The Julian date is reset to now after the moon rise and set calculation, which
 				// leaves it set to the event time.
 				__main_juliandate(System.DateTime.Now.Ticks.ToString(cul));
 				__main_moonposition();
-				Vb = Vb + " Azimuth: " + System.Math.Round((var__main_az == "" ? 0 : double.Parse(var__main_az, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
-				Vb = Vb + " Altitude: " + System.Math.Round((var__main_ho == "" ? 0 : double.Parse(var__main_ho, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
-				Vb = Vb + " Elevation: " + System.Math.Round(double.Parse(__main_maxelevation(var__main_dez), cul), 2).ToString(cul) + '°'.ToString(cul) + " max.";
-				__main_labmoon.Text = Vb;
-				Vb = " R.A.: " + __main_degreera(((var__main_raz == "" ? 0 : double.Parse(var__main_raz, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
-				Vb = Vb + " Dec: " + __main_degreede(((var__main_dez == "" ? 0 : double.Parse(var__main_dez, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
-				Vb = Vb + " Phase: " + System.Math.Round((var__main_ph == "" ? 0 : double.Parse(var__main_ph, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 0).ToString(cul) + '°'.ToString(cul) + " Size: ";
+				text = text + " Azimuth: " + System.Math.Round((var__main_az == "" ? 0 : double.Parse(var__main_az, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				text = text + " Altitude: " + System.Math.Round((var__main_ho == "" ? 0 : double.Parse(var__main_ho, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 2).ToString(cul) + '°'.ToString(cul) + "\r\n";
+				text = text + " Elevation: " + System.Math.Round(double.Parse(__main_maxelevation(var__main_dez), cul), 2).ToString(cul) + '°'.ToString(cul) + " max.";
+				__main_labmoon.Text = text;
+				text = " R.A.: " + __main_degreera(((var__main_raz == "" ? 0 : double.Parse(var__main_raz, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
+				text = text + " Dec: " + __main_degreede(((var__main_dez == "" ? 0 : double.Parse(var__main_dez, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul))).ToString(cul)) + "\r\n";
+				text = text + " Phase: " + System.Math.Round((var__main_ph == "" ? 0 : double.Parse(var__main_ph, cul)) * (var__main_rad == "" ? 0 : double.Parse(var__main_rad, cul)), 0).ToString(cul) + '°'.ToString(cul) + " Size: ";
 				switch ("N2".ToLower(cul)[0]) {
 					case 'd':
-						V = ((int) (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul))).ToString("N2".ToLower(cul), cul);
+						value = ((int) (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul))).ToString("N2".ToLower(cul), cul);
 						break;
 					default:
-						V = (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul)).ToString("N2".ToLower(cul), cul);
+						value = (var__main_sd == "" ? 0 : double.Parse(var__main_sd, cul)).ToString("N2".ToLower(cul), cul);
 						break;
 				}
-				Vb = Vb + V + "'\r\n";
-				Vb = Vb + " Distance: " + System.Math.Round(var__main_re == "" ? 0 : double.Parse(var__main_re, cul), 0).ToString(cul) + " km\r\n";
-				Vb = Vb + " Moon age: " + System.Math.Round(var__main_mage == "" ? 0 : double.Parse(var__main_mage, cul), 2).ToString(cul) + " days";
-				__main_labmoonephem.Text = Vb;
+				text = text + value + "'\r\n";
+				text = text + " Distance: " + System.Math.Round(var__main_re == "" ? 0 : double.Parse(var__main_re, cul), 0).ToString(cul) + " km\r\n";
+				text = text + " Moon age: " + System.Math.Round(var__main_mage == "" ? 0 : double.Parse(var__main_mage, cul), 2).ToString(cul) + " days";
+				__main_labmoonephem.Text = text;
 
 				functionReturnValue = "";
 				return functionReturnValue;
@@ -323,20 +323,20 @@ namespace Dbasic
 		private string __main_imgbuttsave_click()
 		{
 			string functionReturnValue = "";
-			string V = "";
+			string index = "";
 			double _x_end;
 			double _x_step;
 			try {
 				__main_cmbaccounts.Items.Clear();
 				var__main_accounts = __main_email.GetAccounts();
-				V = "0";
+				index = "0";
 				// The upper bound is length - 1. An empty array gives -1, so the loop does not
 				// run.
 				_x_end = double.Parse((((System.Array) (var__main_accounts)).GetLength(0) - 1).ToString(cul), cul);
 				_x_step = 1;
-				for (double x = double.Parse(V, cul);x <= _x_end;x += _x_step) {
-					V = x.ToString(cul);
-					__main_cmbaccounts.Items.Add(((string[])(this.var__main_accounts))[V == "" ? 0 : int.Parse(V, cul)] ?? "");
+				for (double x = double.Parse(index, cul);x <= _x_end;x += _x_step) {
+					index = x.ToString(cul);
+					__main_cmbaccounts.Items.Add(((string[])(this.var__main_accounts))[index == "" ? 0 : int.Parse(index, cul)] ?? "");
 				}
 				// Index 1 is selected; with one account that account, and with none no selection.
 				__main_cmbaccounts.SelectedIndex = Math.Min(1, __main_cmbaccounts.Items.Count - 1);

@@ -135,53 +135,53 @@ namespace Dbasic
 		/// </summary>
 		private string __main_showlocalweather()
 		{
-			string __main_url = "";
+			string __main_text = "";
 			try
 			{
 				// The icon name comes from the feed and is downloaded to wicon.gif before the
 				// bitmap is loaded from that file.
 				__main_getimage((("http://icons.wunderground.com/graphics/conds/" + __main_getsection(var__main_ht,"<icon>","</icon>")) + ".gif"),"wicon.gif");
 				__main_imgweaicon.MyBitmap = Other.GetBitmapFromString("wicon.gif");
-				__main_url = " " + __main_getsection(var__main_ht,"<full>","</full>") + "\r\n";
-				__main_url = __main_url + " " + __main_getsection(var__main_ht,"<weather>","</weather>") + "\r\n";
+				__main_text = " " + __main_getsection(var__main_ht,"<full>","</full>") + "\r\n";
+				__main_text = __main_text + " " + __main_getsection(var__main_ht,"<weather>","</weather>") + "\r\n";
 				// Index 1 of the units combo selects imperial fields. Any other index, including
 				// -1, selects metric.
 				if ((__main_cmbengmet.SelectedIndex).ToString(cul) == "1")
 				{
 					var__main_t = __main_getsection(var__main_ht,"<temp_f>","</temp_f>");
-					__main_url = (((__main_url + " Temperature: ") + var__main_t) + Convert.ToChar(176).ToString(cul)) + "F\r\n";
+					__main_text = (((__main_text + " Temperature: ") + var__main_t) + Convert.ToChar(176).ToString(cul)) + "F\r\n";
 					__main_imgtemp.Text = (var__main_t + Convert.ToChar(176).ToString(cul)) + "F";
 				}
 				else
 				{
 					var__main_t = __main_getsection(var__main_ht,"<temp_c>","</temp_c>");
-					__main_url = (((__main_url + " Temperature: ") + var__main_t) + Convert.ToChar(176).ToString(cul)) + "C\r\n";
+					__main_text = (((__main_text + " Temperature: ") + var__main_t) + Convert.ToChar(176).ToString(cul)) + "C\r\n";
 					__main_imgtemp.Text = (var__main_t + Convert.ToChar(176).ToString(cul)) + "C";
 				}
-				__main_url = __main_url + " Rel Humidity: " + __main_getsection(var__main_ht,"<relative_humidity>","</relative_humidity>") + "RH\r\n";
+				__main_text = __main_text + " Rel Humidity: " + __main_getsection(var__main_ht,"<relative_humidity>","</relative_humidity>") + "RH\r\n";
 				if ((__main_cmbengmet.SelectedIndex).ToString(cul) == "1")
 				{
-					__main_url = (__main_url + " Dew Point: ") + __main_getsection(var__main_ht,"<dewpoint_f>","</dewpoint_f>") + Convert.ToChar(176).ToString(cul) + "F\r\n";
-					__main_url = (((__main_url + " Wind: ") + __main_getsection(var__main_ht,"<wind_dir>","</wind_dir>")) + Convert.ToChar(176).ToString(cul)) + " " + __main_getsection(var__main_ht,"<wind_mph>","</wind_mph>") + " mph\r\n";
-					__main_url = (__main_url + " Wind chill: ") + __main_getsection(var__main_ht,"<windchill_f>","</windchill_f>") + Convert.ToChar(176).ToString(cul) + "F\r\n";
-					__main_url = __main_url + " Pressure: " + __main_getsection(var__main_ht,"<pressure_in>","</pressure_in>") + " in \r\n";
-					__main_url = __main_url + " Visibility: " + __main_getsection(var__main_ht,"<visibility_mi>","</visibility_mi>") + " mi\r\n";
+					__main_text = (__main_text + " Dew Point: ") + __main_getsection(var__main_ht,"<dewpoint_f>","</dewpoint_f>") + Convert.ToChar(176).ToString(cul) + "F\r\n";
+					__main_text = (((__main_text + " Wind: ") + __main_getsection(var__main_ht,"<wind_dir>","</wind_dir>")) + Convert.ToChar(176).ToString(cul)) + " " + __main_getsection(var__main_ht,"<wind_mph>","</wind_mph>") + " mph\r\n";
+					__main_text = (__main_text + " Wind chill: ") + __main_getsection(var__main_ht,"<windchill_f>","</windchill_f>") + Convert.ToChar(176).ToString(cul) + "F\r\n";
+					__main_text = __main_text + " Pressure: " + __main_getsection(var__main_ht,"<pressure_in>","</pressure_in>") + " in \r\n";
+					__main_text = __main_text + " Visibility: " + __main_getsection(var__main_ht,"<visibility_mi>","</visibility_mi>") + " mi\r\n";
 				}
 				else
 				{
-					__main_url = (__main_url + " Dew Point: ") + __main_getsection(var__main_ht,"<dewpoint_c>","</dewpoint_c>") + Convert.ToChar(176).ToString(cul) + "C\r\n";
+					__main_text = (__main_text + " Dew Point: ") + __main_getsection(var__main_ht,"<dewpoint_c>","</dewpoint_c>") + Convert.ToChar(176).ToString(cul) + "C\r\n";
 					// Metric wind is converted from the mph field at 1.609 per mile and rounded.
 					// For example, 10 mph gives 16 kmh. An empty or non-numeric mph field throws
 					// here and is caught below.
-					__main_url = (((__main_url + " Wind: ") + __main_getsection(var__main_ht,"<wind_dir>","</wind_dir>")) + " ") + Math.Round((double.Parse(__main_getsection(var__main_ht,"<wind_mph>","</wind_mph>"), cul))*1.609, 0).ToString(cul) + " kmh\r\n";
-					__main_url = (__main_url + " Wind chill: ") + __main_getsection(var__main_ht,"<windchill_c>","</windchill_c>") + Convert.ToChar(176).ToString(cul) + "C\r\n";
-					__main_url = __main_url + " Pressure: " + __main_getsection(var__main_ht,"<pressure_mb>","</pressure_mb>") + " mb \r\n";
-					__main_url = __main_url + " Visibility: " + __main_getsection(var__main_ht,"<visibility_km>","</visibility_km>") + " km\r\n";
+					__main_text = (((__main_text + " Wind: ") + __main_getsection(var__main_ht,"<wind_dir>","</wind_dir>")) + " ") + Math.Round((double.Parse(__main_getsection(var__main_ht,"<wind_mph>","</wind_mph>"), cul))*1.609, 0).ToString(cul) + " kmh\r\n";
+					__main_text = (__main_text + " Wind chill: ") + __main_getsection(var__main_ht,"<windchill_c>","</windchill_c>") + Convert.ToChar(176).ToString(cul) + "C\r\n";
+					__main_text = __main_text + " Pressure: " + __main_getsection(var__main_ht,"<pressure_mb>","</pressure_mb>") + " mb \r\n";
+					__main_text = __main_text + " Visibility: " + __main_getsection(var__main_ht,"<visibility_km>","</visibility_km>") + " km\r\n";
 				}
-				__main_url = __main_url + " " + __main_getsection(var__main_ht,"<observation_time>","</observation_time>");
+				__main_text = __main_text + " " + __main_getsection(var__main_ht,"<observation_time>","</observation_time>");
 				// Removes the feed's "Last Updated on " prefix from the observation time.
-				__main_url = __main_url.Replace("Last Updated on ","");
-				__main_labwea.Text = __main_url;
+				__main_text = __main_text.Replace("Last Updated on ","");
+				__main_labwea.Text = __main_text;
 				return "";
 			}
 			catch (Exception e)
