@@ -11,7 +11,7 @@ using GPS;
 
 namespace Dbasic
 {
-	public partial class b4p : Object
+	public partial class b4p
 	{
 		/// <summary>
 		/// Builds a KML document for one placemark and writes it to the given file name under
