@@ -664,9 +664,9 @@ namespace Dbasic
 
 			string var__main_tmoony = "";
 
-			double last = 0;
+			double lastPass = 0;
 
-			double counter = 0;
+			double pass = 0;
 
 			try
 			{
@@ -676,11 +676,11 @@ namespace Dbasic
 				var__main_tmoon = "0.5";
 
 				var__main_pp = "1";
-				last = 3;
-				counter = double.Parse(var__main_pp,cul);
+				lastPass = 3;
+				pass = double.Parse(var__main_pp,cul);
 				// Three refinement passes run. Each pass recomputes the moon's position at the
 				// current guess, because the moon moves noticeably during a day.
-				while (counter <= last)
+				while (pass <= lastPass)
 				{
 					__main_juliandate((ParseNumber(var__main_counter) + ParseNumber(var__main_tmoon) * TimeSpan.TicksPerDay).ToString(cul));
 					__main_moonposition();
@@ -716,8 +716,8 @@ namespace Dbasic
 					// delta of 34.78 gives a step of 0.1 day, which is 2.4 hours.
 					var__main_step = (ParseNumber(var__main_delta) / 347.8).ToString(cul);
 					var__main_tmoon = (ParseNumber(var__main_tmoon) + ParseNumber(var__main_step)).ToString(cul);
-					counter = counter + 1;
-					var__main_pp = counter.ToString(cul);
+					pass = pass + 1;
+					var__main_pp = pass.ToString(cul);
 				}
 				// A guess that drifted outside [0, 1] means the event belongs to another day.
 				// var__main_mriseset records whether a time was found.
